@@ -1,0 +1,427 @@
+namespace WEBPconv
+{
+    using System;
+    using System.IO;
+    using System.Resources;
+    using System.Drawing;
+    using System.Reflection;
+    using System.Windows.Forms;
+    using System.Threading;
+    using System.Diagnostics;
+
+    using ComponentFactory.Krypton.Toolkit;
+
+    using Microsoft.WindowsAPICodePack.Taskbar;
+
+    using VXNFramework.Async;
+    using VXNFramework.Utilities;
+    using VXNFramework.Controls.FormBasis.Dialog;
+    using VXNFramework.Controls.FormBasis.Graph;
+    using VXNFramework.Threads;
+
+    using App.Resources2;
+
+    /// <summary>
+    /// ******************************************************************
+    /// **** GUIフォーム ****
+    /// ******************************************************************
+    /// </summary>
+    public partial class WEBPconvForm : KryptonForm
+	{
+        /// <summary>
+        /// 変換開始
+        /// </summary>
+        private void StartConversion()
+        {
+            try
+            {
+                //対象ファイルがなければ処理しない
+                if (fileGrid.RowCount < 1)
+                {
+                    return;
+                }
+
+                VXNAsync.Invoker(this, new Action(PrepareConversionUi));
+
+                //状態の初期化
+                isProcessing = false;
+                totalCount = fileGrid.Rows.Count;
+                // OnProcessingCompleted increments this once per finished file and copies it to
+                // the progress graph.
+                PendingCount = 0;
+                progressGraph.CurrentValue = 0;
+                SetTaskProgressValue(progressGraph.CurrentValue, progressGraph.Maximum);
+                progressGraph.PieForeColor = HighlightColor;
+                progressGraph.AlertColor = HighlightColor;
+
+                //設定の取得
+                ThreadLimit = Config.Instance.QualityLevel;
+                IsConverting = Config.Instance.Lossless;
+                IsCancelled = Config.Instance.Autofilter;
+                Preset = Config.Instance.PpresetFormat;
+                QualityLevel = Config.Instance.CompressionMethod;
+                IsLossless = Config.Instance.KeepMetaData;
+                IsSaved = Config.Instance.JpegLike;
+                IsDirty = Config.Instance.AlphaCleanup;
+                ProgressStep = Config.Instance.DeblockingFilter;
+                IsPaused = Config.Instance.Resize;
+                Timeout = Config.Instance.ResizeWidth;
+                BatchSize = Config.Instance.ResizeHeight;
+                saveToDesktop = Config.Instance.SavetoDesktop;
+
+                //保存先がデスクトップの場合はフォルダを作成する
+                if (saveToDesktop)
+                {
+                    outputFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), ResourceLoader.GetCachedString(32014));
+                    // The name returned by DirectoryDupReName is used as is; the folder is created
+                    // only if it does not exist yet.
+                    outputFolder = VXNFileUtil.DirectoryDupReName(outputFolder);
+                    if (!Directory.Exists(outputFolder))
+                    {
+                        Directory.CreateDirectory(outputFolder);
+                    }
+                }
+                //保存先をダイアログで選択する
+                else
+                {
+                    VXNFolderSelectDialog dialog = new VXNFolderSelectDialog();
+                    dialog.Title = ResourceLoader.GetCachedString(32113);
+                    dialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+                    // On cancel, the UI changed by PrepareConversionUi is restored and no
+                    // conversion starts.
+                    if (dialog.ShowDialog(IntPtr.Zero))
+                    {
+                        outputFolder = dialog.FileName;
+                    }
+                    else
+                    {
+                        VXNAsync.Invoker(this, new Action(RestoreConversionUi));
+                        return;
+                    }
+                }
+
+                SetTaskProgressState(TaskbarProgressBarState.Indeterminate);
+                VXNAsync.Invoker(this, new Action(ShowConversionRunning));
+
+                // RunConversion runs off the UI thread, so ConvertFile updates rows only through
+                // VXNAsync.Invoker.
+                VXNAsync.AsyncExecuter(new Action(RunConversion));
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// 各ファイルの処理
+        /// </summary>
+        /// <param name="job">変換内容</param>
+        private void ConvertFile(ConversionJob job)
+        {
+            //従来ファイル(読み込み対象ファイル)パスを取得
+            string before = job.Path;
+            // The index is kept in a local so the row delegates below capture it.
+            int index = job.Index;
+
+            //もう中断されていたら処理をしない
+            if (isProcessing)
+            {
+                //Invoke
+                VXNAsync.Invoker(this, new Action(delegate
+                {
+                    mi_CancelProcessingRow(index);
+                }));
+
+                return;
+            }
+
+            //ファイルが存在しなければ処理をしない
+            if (!File.Exists(before))
+            {
+                //Invoke
+                VXNAsync.Invoker(this, new Action(delegate
+                {
+                    mi_NotFoundRow(index);
+                }));
+
+                return;
+            }
+
+            //Invoke
+            VXNAsync.Invoker(this, new Action(delegate
+            {
+                mi_ProcessingRow(index);
+            }));
+
+            using (Process p = new Process())
+            {
+                //一時ファイルパスを取得
+                string tmp = Path.Combine(VXNPath.getApplicationTempPathWithCreateDir(), Path.GetRandomFileName());
+
+                //新規ファイル(処理結果ファイル)パスを取得
+                string after = Path.Combine(VXNPath.getApplicationTempPathWithCreateDir(), ResourceLoader.GetCachedString(32109) + Path.GetRandomFileName());
+
+                //一時ファイルにコピーする
+                tmp = Path.ChangeExtension(tmp, Path.GetExtension(before));
+                // The encoder reads a copy in the temp folder, so the source file is never
+                // touched. The copy keeps the source extension.
+                File.Copy(before, tmp, true);
+
+                //保存先パス
+                string savePath = Path.Combine(outputFolder, Path.GetFileName(before));
+                // The save path keeps only the source file name with a new extension, so two
+                // sources that differ only in extension map to the same path, and the later one
+                // replaces the earlier.
+                savePath = Path.ChangeExtension(savePath, ResourceLoader.GetCachedString(32098));
+
+                // The extension is upper-cased, so the resource string it is compared with must be
+                // upper case to match.
+                string ext = Path.GetExtension(before).ToUpper();
+
+                //拡張子に応じて使用するエンコーダーを切り替える
+                if (ResourceLoader.GetCachedString(32103).Equals(ext))
+                {
+                    // This encoder gets no preset and none of the metadata, filter, alpha or
+                    // resize options, only the three numeric values and the lossless choice.
+                    p.StartInfo.FileName = ResourceLoader.GetCachedString(32105);
+
+                    p.StartInfo.Arguments += ResourceLoader.GetCachedString(32070) + ThreadLimit + ResourceLoader.GetCachedString(32088);
+                    p.StartInfo.Arguments += ResourceLoader.GetCachedString(32066) + QualityLevel + ResourceLoader.GetCachedString(32088);
+                    p.StartInfo.Arguments += ResourceLoader.GetCachedString(32092) + ProgressStep + ResourceLoader.GetCachedString(32088);
+
+                    if (IsLossless)
+                    {
+                        p.StartInfo.Arguments += ResourceLoader.GetCachedString(32078);
+                    }
+                    else
+                    {
+                        p.StartInfo.Arguments += ResourceLoader.GetCachedString(31935);
+                    }
+
+                    p.StartInfo.Arguments += ResourceLoader.GetCachedString(31919);
+                    p.StartInfo.Arguments += ResourceLoader.GetCachedString(31914) + tmp + ResourceLoader.GetCachedString(31912);
+                    p.StartInfo.Arguments += ResourceLoader.GetCachedString(31893) + after + ResourceLoader.GetCachedString(31914);
+                }
+                else
+                {
+                    p.StartInfo.FileName = ResourceLoader.GetCachedString(31888);
+                    // A preset that matches no case adds no preset argument.
+                    switch (Preset)
+                    {
+                        case Config.PresetFormat.Default:
+                            p.StartInfo.Arguments += ResourceLoader.GetCachedString(31878);
+                            break;
+                        case Config.PresetFormat.Photo:
+                            p.StartInfo.Arguments += ResourceLoader.GetCachedString(31989);
+                            break;
+                        case Config.PresetFormat.Picture:
+                            p.StartInfo.Arguments += ResourceLoader.GetCachedString(31974);
+                            break;
+                        case Config.PresetFormat.Drawing:
+                            p.StartInfo.Arguments += ResourceLoader.GetCachedString(31957);
+                            break;
+                        case Config.PresetFormat.Icon:
+                            p.StartInfo.Arguments += ResourceLoader.GetCachedString(31940);
+                            break;
+                        case Config.PresetFormat.Text:
+                            p.StartInfo.Arguments += ResourceLoader.GetCachedString(31798);
+                            break;
+                    }
+                    p.StartInfo.Arguments += ResourceLoader.GetCachedString(32070) + ThreadLimit + ResourceLoader.GetCachedString(32088);
+                    p.StartInfo.Arguments += ResourceLoader.GetCachedString(32066) + QualityLevel + ResourceLoader.GetCachedString(32088);
+                    p.StartInfo.Arguments += ResourceLoader.GetCachedString(32092) + ProgressStep + ResourceLoader.GetCachedString(32088);
+
+                    if (IsLossless)
+                    {
+                        p.StartInfo.Arguments += ResourceLoader.GetCachedString(32078);
+                    }
+                    else
+                    {
+                        p.StartInfo.Arguments += ResourceLoader.GetCachedString(31935);
+                    }
+
+                    if (IsSaved)
+                    {
+                        p.StartInfo.Arguments += ResourceLoader.GetCachedString(31800);
+                    }
+                    if (IsDirty)
+                    {
+                        p.StartInfo.Arguments += ResourceLoader.GetCachedString(31788);
+                    }
+                    if (IsConverting)
+                    {
+                        p.StartInfo.Arguments += ResourceLoader.GetCachedString(31772);
+                    }
+                    if (IsCancelled)
+                    {
+                        p.StartInfo.Arguments += ResourceLoader.GetCachedString(31745);
+                    }
+                    if (IsPaused)
+                    {
+                        // The two resize values are passed as Timeout then BatchSize, which hold
+                        // Config.ResizeWidth and Config.ResizeHeight.
+                        p.StartInfo.Arguments += ResourceLoader.GetCachedString(31756) + Timeout + ResourceLoader.GetCachedString(32088) + BatchSize + ResourceLoader.GetCachedString(32088);
+                    }
+
+                    p.StartInfo.Arguments += ResourceLoader.GetCachedString(31919);
+                    p.StartInfo.Arguments += ResourceLoader.GetCachedString(31914) + tmp + ResourceLoader.GetCachedString(31912);
+                    p.StartInfo.Arguments += ResourceLoader.GetCachedString(31893) + after + ResourceLoader.GetCachedString(31914);
+                }
+
+                p.StartInfo.CreateNoWindow = true;
+                p.StartInfo.UseShellExecute = false;
+                p.StartInfo.RedirectStandardError = true;
+                p.StartInfo.RedirectStandardOutput = true;
+                p.StartInfo.RedirectStandardInput = false;
+
+                p.Start();
+                // Standard error is read to the end before WaitForExit, so the encoder cannot
+                // stall on a full pipe while this thread waits for it to exit.
+                p.StandardError.ReadToEnd();
+                p.WaitForExit();
+
+                // ExitCode is read before Close, because Close releases the process information
+                // and ExitCode can no longer be read after it.
+                int code = p.ExitCode;
+                p.Close();
+
+                //正常でない終了コードだったら失敗として処理しておわる
+                if (code > 0)
+                {
+                    //Invoke
+                    VXNAsync.Invoker(this, new Action(delegate
+                    {
+                        this.mi_ResetBugRow(index);
+                    }));
+                    return;
+                }
+
+                //もしエンコードしたファイルが生成されていなかったらエンコード失敗
+                if (File.Exists(after))
+                {
+                    try
+                    {
+                        //保存先と重複するファイル名だったら削除する
+                        if (File.Exists(savePath))
+                        {
+                            // File.Move throws when the destination exists, so a file already at
+                            // the save path is deleted first.
+                            File.Delete(savePath);
+                        }
+
+                        File.Move(after, savePath);
+                    }
+                    catch (Exception)
+                    {
+                        //Invoke
+                        VXNAsync.Invoker(this, new Action(delegate
+                        {
+                            this.mi_ResetFinishedRow(index);
+                        }));
+                        return;
+                    }
+
+                    //削減量計算・・
+                    FileInfo fi = new FileInfo(savePath);
+                    long espace = fi.Length;
+                    // Column 2 must hold a boxed long, or the cast throws.
+                    long sspace = (long)fileGrid[2, index].Value;
+                    // Reduction in percent, e.g. 200,000 bytes reduced to 50,000 gives 100 - 25 =
+                    // 75. A zero original size does not throw, since double division yields
+                    // infinity.
+                    double reduce = 100 - ((double)espace / (double)sspace * 100);
+
+                    //Invoke
+                    VXNAsync.Invoker(this, new Action(delegate
+                    {
+                        mi_FinishedRow(index, savePath, espace, reduce);
+                    }));
+
+                    try
+                    {
+                        //途中ファイルの削除
+                        File.Delete(tmp);
+                    }
+                    catch (Exception)
+                    {
+                        //Invoke
+                        VXNAsync.Invoker(this, new Action(delegate
+                        {
+                            this.mi_ResetFinishedRow(index);
+                        }));
+                    }
+                }
+                else
+                {
+                    //Invoke
+                    VXNAsync.Invoker(this, new Action(delegate
+                    {
+                        this.mi_ResetBugRow(index);
+                    }));
+                }
+            }
+        }
+
+        /// <summary>
+        /// メイン変換スレッドプロセス終了時の動作
+        /// </summary>
+        /// <param name="sender">イベント送信オブジェクト</param>
+        /// <param name="e">イベント</param>
+        private void OnFormClosing(object sender, EventArgs e)
+        {
+            IsLoaded = false;
+
+            //イベントの解除
+            EncodeProcessor.AfterProcess -= new EventHandler<VXNParallelProcessor<ConversionJob>.ProcessEventArg>(OnProcessingCompleted);
+            EncodeProcessor.BeforeProcess -= new EventHandler<VXNParallelProcessor<ConversionJob>.ProcessEventArg>(OnBeforeProcessing);
+            // This handler is subscribed to EncodeProcessor.ThreadCompleted, so it runs when the
+            // batch ends, not when the form closes.
+            EncodeProcessor.ThreadCompleted -= new EventHandler(OnFormClosing);
+
+            //Invoke
+            if (this.IsHandleCreated)
+            {
+                this.Invoke(new MethodInvoker(FinishConversionUi));
+            }
+
+            SetTaskProgressState(TaskbarProgressBarState.NoProgress);
+
+            SetStatusText(ResourceLoader.GetCachedString(31859));
+
+            VXNAsync.AsyncExecuter(new Action(CalculateSizes));
+        }
+
+        /// <summary>
+        /// ファイルごとに実行される処理
+        /// </summary>
+        private void OnBeforeProcessing(object sender, VXNParallelProcessor<ConversionJob>.ProcessEventArg e)
+        {
+        }
+
+        /// <summary>
+        /// ファイルごとの処理完了時の動作
+        /// </summary>
+        /// <param name="sender">イベント送信オブジェクト</param>
+        /// <param name="e">カスタムイベント</param>
+        private void OnProcessingCompleted(object sender, VXNParallelProcessor<ConversionJob>.ProcessEventArg e)
+        {
+            //Invoke
+            if (this.IsHandleCreated)
+            {
+                // Invoke blocks this thread until the grid has scrolled.
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    ScrollToRow(e);
+                }));
+            }
+
+            //終わったらprogressbarを進める
+            PendingCount += 1;
+            progressGraph.CurrentValue = PendingCount;
+            SetTaskProgressValue(progressGraph.CurrentValue, progressGraph.Maximum);
+
+            // totalCount is fixed at the row count when the run started.
+            SetStatusText(ResourceLoader.GetCachedString(31866) + PendingCount + ResourceLoader.GetCachedString(31849) + totalCount + ResourceLoader.GetCachedString(31831));
+        }
+    }
+}

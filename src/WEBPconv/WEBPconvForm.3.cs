@@ -1,0 +1,444 @@
+using App.Resources2;
+using Config;
+using Microsoft.WindowsAPICodePack.Taskbar;
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+using VXNFramework.Async;
+using VXNFramework.Controls.FormBasis.Dialog;
+using VXNFramework.Graphic;
+using VXNFramework.Threads;
+using VXNFramework.Utilities;
+using ComponentFactory.Krypton.Toolkit;
+
+namespace WEBPconv
+{
+    public partial class WEBPconvForm : KryptonForm
+    {
+        void ConvertFile2(ConversionJob job)
+        {
+            string path;
+            string webp2para;
+
+            string outPath;
+
+            string outParaamPath;
+
+            Bitmap bmp;
+
+            int exitCode;
+
+            long originalSize;
+
+            ConvertContext context = new ConvertContext();
+            context.Owner = this;
+            context.RowIndex = job.Index;
+
+            path = job.Path;
+
+            // isProcessing is set in OnNavigatorChanged when the tab changes during a run. Any job
+            // reached afterwards is marked without starting the decoder.
+            if (isProcessing)
+            {
+                VXNAsync.Invoker(this, new Action(context.SetPendingStatus));
+                return;
+            }
+
+            if (!File.Exists(path))
+            {
+                VXNAsync.Invoker(this, new Action(context.SetQueuedStatus));
+                return;
+            }
+
+            VXNAsync.Invoker(this, new Action(context.SetCompleteStatus));
+
+            Process NetProcess = new Process();
+            try
+            {
+                // Each call gets a random temp name, so jobs running in parallel do not share an
+                // input copy. ChangeExtension swaps the random extension, e.g. "k3f9x2ab.q1z"
+                // becomes "k3f9x2ab.para".
+                webp2para = Path.Combine(VXNPath.getApplicationTempPathWithCreateDir(), Path.GetRandomFileName());
+                webp2para = Path.ChangeExtension(webp2para, ".para");
+
+                outParaamPath = Path.Combine(VXNPath.getApplicationTempPathWithCreateDir(), string.Format("TEMP_{0}", Path.GetRandomFileName()));
+
+                File.Copy(path, webp2para, true);
+
+                // The output keeps the source file name, and the switch below replaces its
+                // extension, e.g. "photo.webp" becomes "photo.jpg".
+                outPath = Path.Combine(outputFolder, Path.GetFileName(path));
+
+                NetProcess.StartInfo.FileName = "webp2para.exe";
+
+                NetProcess.StartInfo.Arguments += ResourceLoader.GetCachedString(31919);
+
+                if (CompletedCount == 0)
+                {
+                    NetProcess.StartInfo.Arguments += ResourceLoader.GetCachedString(31834);
+                }
+                else
+                {
+                    NetProcess.StartInfo.Arguments = NetProcess.StartInfo.Arguments + ResourceLoader.GetCachedString(31823) + CompletedCount + ResourceLoader.GetCachedString(32088);
+                }
+
+                if (IsDragging)
+                {
+                    NetProcess.StartInfo.Arguments += ResourceLoader.GetCachedString(32694);
+                }
+
+                if (!ShowTooltips)
+                {
+                    NetProcess.StartInfo.Arguments += " -nofilter";
+                }
+
+                NetProcess.StartInfo.Arguments = NetProcess.StartInfo.Arguments + ResourceLoader.GetCachedString(31914) + webp2para + ResourceLoader.GetCachedString(31912);
+                NetProcess.StartInfo.Arguments = NetProcess.StartInfo.Arguments + ResourceLoader.GetCachedString(31893) + outParaamPath + ResourceLoader.GetCachedString(31912);
+
+                switch (OutputFormat)
+                {
+                    case FormatType.JPEG:
+                        outPath = Path.ChangeExtension(outPath, ".jpg");
+                        NetProcess.StartInfo.Arguments += " -jpeg";
+                        break;
+                    case FormatType.PNG:
+                        outPath = Path.ChangeExtension(outPath, ".png");
+                        break;
+                    case FormatType.GIF:
+                        outPath = Path.ChangeExtension(outPath, ".gif");
+                        NetProcess.StartInfo.Arguments += " -jpeg";
+                        break;
+                    case FormatType.TIFF:
+                        outPath = Path.ChangeExtension(outPath, ".tif");
+                        NetProcess.StartInfo.Arguments += " -tiff";
+                        break;
+                    case FormatType.BMP:
+                        outPath = Path.ChangeExtension(outPath, ".bmp");
+                        NetProcess.StartInfo.Arguments += " -jpeg";
+                        break;
+                    default:
+                        outPath = Path.ChangeExtension(outPath, ".png");
+                        break;
+                }
+
+                NetProcess.StartInfo.CreateNoWindow = true;
+
+                NetProcess.StartInfo.UseShellExecute = false;
+                NetProcess.StartInfo.RedirectStandardError = true;
+                NetProcess.StartInfo.RedirectStandardOutput = true;
+                NetProcess.StartInfo.RedirectStandardInput = false;
+                NetProcess.Start();
+                // Standard error is read to the end before WaitForExit, so the decoder cannot
+                // block on a full error pipe while this thread waits for it to exit.
+                NetProcess.StandardError.ReadToEnd();
+                NetProcess.WaitForExit();
+
+                exitCode = NetProcess.ExitCode;
+
+                NetProcess.Close();
+
+                // Only a positive exit code stops here; zero and negative codes go on to the
+                // output-file check.
+                if (exitCode > 0)
+                {
+                    VXNAsync.Invoker(this, new Action(context.SetBusyStatus));
+                    return;
+                }
+
+                switch (OutputFormat)
+                {
+                    case FormatType.JPEG:
+                        {
+                            string jpgOutTemp = Path.Combine(VXNPath.getApplicationTempPathWithCreateDir(), "TEMPIMG" + Path.GetRandomFileName());
+                            // A Bitmap loaded from a file keeps that file locked until disposed.
+                            // The using block releases it before outParaamPath is pointed at the
+                            // re-encoded file.
+                            using (Bitmap originalPng = new Bitmap(outParaamPath))
+                            {
+                                EncoderParameters ep = new EncoderParameters(1);
+                                EncoderParameter p = new EncoderParameter(Encoder.Quality, (long)Config.Instance.JpegLevel);
+                                ep.Param[0] = p;
+
+                                ImageCodecInfo jpegInfo = VXNImageUtil.GetEncoderInfo("image/jpeg");
+
+                                originalPng.Save(jpgOutTemp, jpegInfo, ep);
+                            }
+                            outParaamPath = jpgOutTemp;
+                            break;
+                        }
+                    case FormatType.GIF:
+                        {
+                            string gifOutTemp = Path.Combine(VXNPath.getApplicationTempPathWithCreateDir(), "TEMPIMG" + Path.GetRandomFileName());
+                            using (bmp = new Bitmap(outParaamPath))
+                            {
+                                bmp.Save(gifOutTemp, ImageFormat.Gif);
+                            }
+                            outParaamPath = gifOutTemp;
+                            break;
+                        }
+                }
+
+                if (File.Exists(outParaamPath))
+                {
+                    ProgressTracker tracker = new ProgressTracker();
+                    tracker.Parent = context;
+
+                    try
+                    {
+                        // File.Move throws if the target exists, so a file of the same name is
+                        // deleted first. Two sources with the same file name from different
+                        // folders therefore end with only the later one kept. If either step
+                        // fails, the row is marked for retry and the .para copy stays.
+                        if (File.Exists(outPath))
+                        {
+                            File.Delete(outPath);
+                        }
+
+                        File.Move(outParaamPath, outPath);
+                    }
+                    catch (Exception)
+                    {
+                        VXNAsync.Invoker(this, new Action(context.SetRetryStatus));
+                        return;
+                    }
+
+                    FileInfo fi = new FileInfo(outPath);
+                    tracker.Bytes = fi.Length;
+                    // Column 1 must hold the source size as a boxed long, or the cast throws.
+                    // Example: 50,000 output bytes over 200,000 original gives a ratio of 25. An
+                    // original size of 0 gives Infinity or NaN, not an exception.
+                    originalSize = (long)ResultGrid[1, context.RowIndex].Value;
+                    tracker.Ratio = (double)tracker.Bytes / (double)originalSize * 100;
+
+                    VXNAsync.Invoker(this, new Action(tracker.WriteSizeCells));
+
+                    // The input copy is removed only after the result is in place. Failing to
+                    // delete it changes the status but does not undo the conversion.
+                    try
+                    {
+                        File.Delete(webp2para);
+                    }
+                    catch (Exception)
+                    {
+                        VXNAsync.Invoker(this, new Action(context.SetWaitingStatus));
+                    }
+                }
+                else
+                {
+                    VXNAsync.Invoker(this, new Action(context.SetErrorStatus));
+                }
+            }
+            finally
+            {
+                if (NetProcess != null)
+                    NetProcess.Dispose();
+            }
+        }
+
+        void ApplySettings()
+        {
+            try
+            {
+                // An empty grid leaves all settings and progress untouched.
+                if (ResultGrid.RowCount < 1)
+                    return;
+
+                VXNAsync.Invoker(this, new Action(PrepareConversion));
+
+                //진행상황 초기화
+                isProcessing = false;
+                PendingCount = 0;
+
+                totalCount = ResultGrid.Rows.Count;
+
+                progressGraph.CurrentValue = 0;
+                SetTaskProgressValue(progressGraph.CurrentValue, progressGraph.Maximum);
+                progressGraph.PieForeColor = HighlightColor;
+                progressGraph.AlertColor = HighlightColor;
+
+                OutputFormat = Config.Instance.ImageFormat;
+
+                saveToDesktop = Config.Instance.SavetoDesktop;
+
+                CompletedCount = Config.Instance.DitherStrength;
+
+                ShowTooltips = Config.Instance.EnableFilterForDec;
+
+                IsDragging = Config.Instance.AlphatForDec;
+
+                if (saveToDesktop)
+                {
+                    //출력경로설정.
+                    outputFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), ResourceLoader.GetCachedString(32755));
+                    outputFolder = VXNFileUtil.DirectoryDupReName(outputFolder);
+
+                    if (!Directory.Exists(outputFolder))
+                        Directory.CreateDirectory(outputFolder);
+                }
+                else
+                {
+                    //바탕화면에 출력하지 않으면 폴더대화상자 출력
+                    VXNFolderSelectDialog ofd = new VXNFolderSelectDialog();
+
+                    ofd.Title = ResourceLoader.GetCachedString(32113);
+                    ofd.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+
+                    // Cancelling the folder dialog returns before the taskbar state is changed and
+                    // before the processor is started.
+                    if (ofd.ShowDialog(IntPtr.Zero))
+                        outputFolder = ofd.FileName;
+                    else
+                    {
+                        VXNAsync.Invoker(this, new Action(RestoreIdleState));
+
+                        return;
+                    }
+                }
+
+                // Items are generated on the UI thread first, and only then is RunProcessor
+                // started in the background.
+                SetTaskProgressState(TaskbarProgressBarState.Indeterminate);
+
+                VXNAsync.Invoker(this, new Action(generateItems));
+
+                VXNAsync.AsyncExecuter(new Action(RunProcessor));
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        /// <summary>
+        /// All three handlers, including this one, are removed so the next run does not attach them
+        /// twice. Invoke throws on a form without a handle, hence the IsHandleCreated check.
+        /// </summary>
+        void DetachProcessor(object sender, EventArgs e)
+        {
+            MenuState sg = new MenuState();
+
+            sg.Owner = this;
+
+            IsLoaded = false;
+
+            BackupProcessor.AfterProcess -= ReportProgress;
+            BackupProcessor.BeforeProcess -= OnItemProcessed;
+            BackupProcessor.ThreadCompleted -= DetachProcessor;
+
+            if (IsHandleCreated)
+                Invoke(new MethodInvoker(ShowStoppedState));
+
+            SetTaskProgressState(TaskbarProgressBarState.NoProgress);
+
+            // The byte totals are reset before SummarizeRows runs on a background thread.
+            sg.OriginalBytes = 0;
+            sg.ConvertedBytes = 0;
+
+            SetStatusText(ResourceLoader.GetCachedString(31859));
+
+            VXNAsync.AsyncExecuter(new Action(sg.SummarizeRows));
+        }
+
+        void OnItemProcessed(object sender, VXNParallelProcessor<ConversionJob>.ProcessEventArg e)
+        {
+
+        }
+
+        void ReportProgress(object sender, VXNParallelProcessor<ConversionJob>.ProcessEventArg e)
+        {
+            ProgressState2 sj = new ProgressState2();
+
+            sj.Owner = this;
+
+            PendingCount += 1;
+
+            progressGraph.CurrentValue = PendingCount;
+
+            SetTaskProgressValue(progressGraph.CurrentValue, progressGraph.Maximum);
+
+            SetStatusText(ResourceLoader.GetCachedString(31866) + PendingCount + ResourceLoader.GetCachedString(31849) + totalCount + ResourceLoader.GetCachedString(31831));
+
+            sj.Index = e.item.Index;
+
+            // The scroll target steps back one row only when Index is above 1. Index 5 scrolls to
+            // 4, while Index 1 and 0 stay as they are.
+            if (sj.Index - 1 > 0)
+                sj.Index = sj.Index - 1;
+
+            VXNAsync.Invoker(this, new Action(sj.ScrollToIndex));
+        }
+
+        void OnNavigatorChanged(object sender, EventArgs e)
+        {
+            switch (TabNavigator.SelectedIndex)
+            {
+                case 0:
+                    // While a run is loaded, changing the tab only sets isProcessing, and
+                    // ConvertFile2 then skips the remaining jobs. An open slide menu is hidden
+                    // first, and the same action continues in its callback.
+                    if (IsLoaded)
+                    {
+                        isProcessing = true;
+                        return;
+                    }
+
+                    if (!slideMenu.IsMenuShown)
+                        StartConversion();
+                    else
+                        slideMenu.HideMenu2(() => MainOnTransNavigationMode());
+
+                    break;
+                default:
+
+                    if (IsLoaded)
+                    {
+                        isProcessing = true;
+                        return;
+                    }
+
+                    if (!slideMenu.IsMenuShown)
+                        ApplySettings();
+                    else
+                        slideMenu.HideMenu2(() => PlayOnTransNavigationMode());
+
+                    break;
+            }
+        }
+
+        void CopyCellToClipboard(object sender, DataGridViewCellEventArgs e)
+        {
+            // Row index -1 is the header row, so header clicks are ignored along with clicks in
+            // other columns.
+            if (e.ColumnIndex != 5 || e.RowIndex < 0)
+                return;
+
+            string path = Convert.ToString(fileGrid[ResourceData.GetInt32(18), e.RowIndex].Value);
+
+            // An empty path or a missing file clears the clipboard instead of leaving earlier text
+            // on it.
+            if (string.IsNullOrEmpty(path) || !File.Exists(path))
+            {
+                Clipboard.Clear();
+                return;
+            }
+
+            // The whole file is read into memory. The Base64 length is 4 × ceil(n / 3), so 3,000
+            // bytes give 4,000 characters, with no line breaks under None.
+            string base64 = Convert.ToBase64String(File.ReadAllBytes(path), Base64FormattingOptions.None);
+
+            Clipboard.SetText(ResourceLoader.GetCachedString(32742) + base64);
+
+            SetStatusText(ResourceLoader.GetCachedString(32734) + base64.Length.ToString(ResourceLoader.GetCachedString(32572)) + ResourceLoader.GetCachedString(32556));
+        }
+
+        void OnFileDrop(object sender, DragEventArgs e)
+        {
+            // Only file-drop data is handled, and other drag formats are ignored.
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
+                ProcessDroppedPaths((string[])e.Data.GetData(DataFormats.FileDrop));
+        }
+    }
+}
