@@ -17,7 +17,8 @@ namespace WEBPconv
             PNG,
             GIF,
             TIFF,
-            BMP
+            BMP,
+            WEBP
         }
 
         /// <summary>

@@ -95,7 +95,7 @@ namespace WEBPconv
                     }
                     else
                     {
-                        VXNAsync.Invoker(this, new Action(RestoreConversionUi));
+                        VXNAsync.Invoker(this, new Action(RestoreIdleState));
                         return;
                     }
                 }
@@ -110,6 +110,108 @@ namespace WEBPconv
             catch (Exception)
             {
             }
+        }
+
+        /// <summary>
+        /// 変換前の画面: ボタンを無効にし、ステータス列を初期化
+        /// </summary>
+        private void PrepareConversionUi()
+        {
+            SetButtonsEnabled(false);
+            foreach (DataGridViewRow row in fileGrid.Rows)
+            {
+                row.Cells[4].Value = ResourceLoader.GetCachedString(25753);
+            }
+        }
+
+        /// <summary>
+        /// 一覧の行ごとに変換ジョブを積む
+        /// </summary>
+        private void ShowConversionRunning()
+        {
+            QueueJobs(fileGrid, ResourceData.GetInt32(18));
+        }
+
+        /// <summary>
+        /// 変換スレッドの開始
+        /// </summary>
+        private void RunConversion()
+        {
+            EncodeProcessor = CreateProcessor(ConvertFile, OnProcessingCompleted, OnBeforeProcessing, OnFormClosing);
+            EncodeProcessor.Run();
+        }
+
+        private void SetButtonsEnabled(bool enabled)
+        {
+            StartButton.EnabledButton = enabled;
+            MenuButton.EnabledButton = enabled;
+            OpenButton.EnabledButton = enabled;
+        }
+
+        /// <summary>
+        /// 各行のフルパス列からジョブを作る(両タブ共通)
+        /// </summary>
+        private void QueueJobs(DataGridView grid, int pathColumn)
+        {
+            Jobs.Clear();
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                ConversionJob job = new ConversionJob();
+                job.Path = Convert.ToString(row.Cells[pathColumn].Value);
+                job.Index = row.Index;
+                Jobs.Add(job);
+            }
+            progressGraph.Maximum = Jobs.Count;
+        }
+
+        /// <summary>
+        /// 積んだジョブの処理スレッドを作り、イベントを登録する(両タブ共通)
+        /// </summary>
+        private VXNParallelProcessor<ConversionJob> CreateProcessor(Action<ConversionJob> convert, EventHandler<VXNParallelProcessor<ConversionJob>.ProcessEventArg> after, EventHandler<VXNParallelProcessor<ConversionJob>.ProcessEventArg> before, EventHandler completed)
+        {
+            FileCount = Jobs.Count;
+            VXNParallelProcessor<ConversionJob> processor = new VXNParallelProcessor<ConversionJob>(Jobs, ComputeThreadCount(), convert);
+            processor.AfterProcess += after;
+            processor.BeforeProcess += before;
+            processor.ThreadCompleted += completed;
+            IsLoaded = true;
+            return processor;
+        }
+
+        private void mi_CancelProcessingRow(int index)
+        {
+            fileGrid[4, index].Value = ResourceLoader.GetCachedString(25730);
+        }
+
+        private void mi_NotFoundRow(int index)
+        {
+            fileGrid[4, index].Value = ResourceLoader.GetCachedString(25737);
+        }
+
+        private void mi_ProcessingRow(int index)
+        {
+            fileGrid[4, index].Value = ResourceLoader.GetCachedString(25952);
+        }
+
+        private void mi_ResetBugRow(int index)
+        {
+            fileGrid[4, index].Value = ResourceLoader.GetCachedString(25826);
+        }
+
+        private void mi_ResetFinishedRow(int index)
+        {
+            fileGrid[4, index].Value = ResourceLoader.GetCachedString(25849);
+        }
+
+        /// <summary>
+        /// 変換後のサイズ・削減率・保存先を行に書く
+        /// </summary>
+        private void mi_FinishedRow(int index, string savePath, long espace, double reduce)
+        {
+            fileGrid[3, index].Value = espace;
+            fileGrid[4, index].Value = reduce.ToString(ResourceLoader.GetCachedString(25808)) + ResourceLoader.GetCachedString(25799);
+            fileGrid[ResourceData.GetInt32(15), index].Value = Path.GetFileName(savePath);
+            fileGrid[ResourceData.GetInt32(18), index].Value = savePath;
         }
 
         /// <summary>
@@ -381,14 +483,14 @@ namespace WEBPconv
             //Invoke
             if (this.IsHandleCreated)
             {
-                this.Invoke(new MethodInvoker(FinishConversionUi));
+                this.Invoke(new MethodInvoker(RestoreIdleState));
             }
 
             SetTaskProgressState(TaskbarProgressBarState.NoProgress);
 
             SetStatusText(ResourceLoader.GetCachedString(31859));
 
-            VXNAsync.AsyncExecuter(new Action(CalculateSizes));
+            VXNAsync.AsyncExecuter(new Action(new ClosingState { Owner = this }.CalculateSizes));
         }
 
         /// <summary>
@@ -411,7 +513,7 @@ namespace WEBPconv
                 // Invoke blocks this thread until the grid has scrolled.
                 this.Invoke(new MethodInvoker(delegate
                 {
-                    ScrollToRow(e);
+                    new ProcessingState { Owner = this, Item = e }.ScrollToRow();
                 }));
             }
 

@@ -1,5 +1,5 @@
 using App.Resources2;
-using Config;
+using static WEBPconv.Config;
 using Microsoft.WindowsAPICodePack.Taskbar;
 using System;
 using System.Diagnostics;
@@ -312,6 +312,36 @@ namespace WEBPconv
             }
         }
 
+        void PrepareConversion()
+        {
+            SetButtonsEnabled(false);
+            foreach (DataGridViewRow row in ResultGrid.Rows)
+            {
+                RowStatusSetter setter = new RowStatusSetter();
+                setter.Row = row;
+                setter.ClearStatusCell();
+            }
+        }
+
+        /// <summary>
+        /// Buttons back on, after a cancelled folder dialog or a finished run on either tab.
+        /// </summary>
+        void RestoreIdleState()
+        {
+            SetButtonsEnabled(true);
+        }
+
+        void generateItems()
+        {
+            QueueJobs(ResultGrid, 4);
+        }
+
+        void RunProcessor()
+        {
+            BackupProcessor = CreateProcessor(ConvertFile2, ReportProgress, OnItemProcessed, DetachProcessor);
+            BackupProcessor.Run();
+        }
+
         /// <summary>
         /// All three handlers, including this one, are removed so the next run does not attach them
         /// twice. Invoke throws on a form without a handle, hence the IsHandleCreated check.
@@ -329,7 +359,7 @@ namespace WEBPconv
             BackupProcessor.ThreadCompleted -= DetachProcessor;
 
             if (IsHandleCreated)
-                Invoke(new MethodInvoker(ShowStoppedState));
+                Invoke(new MethodInvoker(RestoreIdleState));
 
             SetTaskProgressState(TaskbarProgressBarState.NoProgress);
 
@@ -388,7 +418,7 @@ namespace WEBPconv
                     if (!slideMenu.IsMenuShown)
                         StartConversion();
                     else
-                        slideMenu.HideMenu2(() => MainOnTransNavigationMode());
+                        slideMenu.HideMenu2(() => StartConversion());
 
                     break;
                 default:
@@ -402,7 +432,7 @@ namespace WEBPconv
                     if (!slideMenu.IsMenuShown)
                         ApplySettings();
                     else
-                        slideMenu.HideMenu2(() => PlayOnTransNavigationMode());
+                        slideMenu.HideMenu2(() => ApplySettings());
 
                     break;
             }

@@ -8,6 +8,7 @@ using App.Resources2;
 using VXNFramework.Animation;
 using VXNFramework.Async;
 using VXNFramework.Controls.FormBasis.Events;
+using VXNFramework.Controls.FormBasis.Panel;
 using VXNFramework.Controls.FormBasis.VersionCheck;
 using WEBPconv.Properties;
 
@@ -279,6 +280,35 @@ namespace WEBPconv
             // each other or against the storyboard.
             VXNAsync.AsyncExecuter(new Action(RunStartupWork));
             VXNAsync.AsyncExecuter(new Action(RunStartupWork2));
+        }
+
+        /// <summary>
+        /// 起動時の処理: スライドメニューの項目を追加
+        /// </summary>
+        private void RunStartupWork()
+        {
+            var adder = new MenuItemAdder();
+            adder.Owner = this;
+            adder.FirstMenuItem = new VXNSlideMenuItem();
+            adder.FirstMenuItem.Text = OpenMenuItem.Text;
+            adder.FirstMenuItem.Click += delegate { TopMost = !TopMost; };
+            adder.SecondMenuItem = new VXNSlideMenuItem();
+            adder.SecondMenuItem.Text = "Version_Message_3";
+            adder.SecondMenuItem.Click += delegate { CheckForUpdates(); };
+            adder.ThirdMenuItem = new VXNSlideMenuItem();
+            adder.ThirdMenuItem.Text = ContextMenuItem.Text;
+            adder.ThirdMenuItem.Click += delegate { Close(); };
+
+            VXNAsync.Invoker(this, new Action(adder.AddFirstItem));
+            VXNAsync.Invoker(this, new Action(adder.AddOptionalItems));
+        }
+
+        /// <summary>
+        /// 起動時の処理: アップデートの確認
+        /// </summary>
+        private void RunStartupWork2()
+        {
+            VXNAsync.Invoker(this, new Action(CheckForUpdates));
         }
 
         /// <summary>

@@ -19,6 +19,12 @@ namespace WEBPconv
     {
         private sealed partial class ClosingState
         {
+            public long OriginalBytes;
+
+            public long ConvertedBytes;
+
+            public WEBPconvForm Owner;
+
             /// <summary>
             /// Totals only rows that have a converted size. A row whose converted cell is DBNull
             /// adds to neither total, so unconverted files don't count as savings. Both cells must

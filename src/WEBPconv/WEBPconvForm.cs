@@ -71,6 +71,7 @@ namespace WEBPconv
 
         VXNParallelProcessor<ConversionJob> EncodeProcessor;
         VXNParallelProcessor<ConversionJob> BackupProcessor;
+        List<ConversionJob> Jobs = new List<ConversionJob>();
 
         int CompletedCount;
 
@@ -169,7 +170,7 @@ namespace WEBPconv
             this.slideMenu.Dock = DockStyle.Fill;
             this.ContentPanel.Dock = DockStyle.Fill;
 
-            this.slideMenu.MenuShownAfter += us;
+            this.slideMenu.MenuShownAfter += ToggleSlideMenu;
 
             Color highlight = Color.FromArgb(ResourceData.GetInt32(22), ResourceData.GetInt32(23), ResourceData.GetInt32(9));
             this.HighlightColor = highlight;
@@ -321,7 +322,8 @@ namespace WEBPconv
             LoadSettings();
             this.SideMenu = new MenuPanel();
             // This must run after LoadSettings, because it reads the window position and size from
-            // Config.Instance.
+            // Config.Instance. Manual keeps the restored position where Load ends before centring.
+            this.StartPosition = FormStartPosition.Manual;
             RestoreWindowBounds(new Rectangle(Config.Instance.WindowsPositionX, Config.Instance.WindowsPositionY, Config.Instance.WindowsSizeWidth, Config.Instance.WindowsSizeHeight));
 
             // Opacity comes from one of two stored values, depending on the saved transparency

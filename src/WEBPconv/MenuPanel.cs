@@ -1,0 +1,9 @@
+namespace WEBPconv
+{
+    /// <summary>
+    /// サイドメニュー
+    /// </summary>
+    internal sealed class MenuPanel
+    {
+    }
+}
