@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Microsoft.WindowsAPICodePack.Taskbar;
 using VXNFramework.Controls.FormBasis.Button;
 using VXNFramework.Controls.FormBasis.Panel;
+using VXNFramework.Utilities;
 using Xunit;
 
 namespace WEBPconv.Tests
@@ -52,11 +53,15 @@ namespace WEBPconv.Tests
                 h.Click("MinimizeButton");
                 h.WaitFor(() => menu.IsMenuShown, "the menu");
 
+                string temp = VXNPath.getApplicationTempPathWithCreateDir();
+                int copies = Directory.GetFiles(temp, "*.image_extension_pattern").Length;
                 h.Get<Control>("TitleLabel").Text = "running";
                 h.Click("StartButton");
                 h.WaitFor(() => h.Get<Control>("TitleLabel").Text == "", "the summary");
 
                 Assert.False(menu.VisibleMenu);
+                // Only the file that still exists is copied for the encoder.
+                Assert.Equal(copies + 1, Directory.GetFiles(temp, "*.image_extension_pattern").Length);
                 Assert.Equal(2, h.Get<int>("PendingCount"));
                 Assert.Equal(TaskbarProgressBarState.NoProgress, TaskbarManager.Instance.State);
                 Assert.Equal(2, TaskbarManager.Instance.Value);
