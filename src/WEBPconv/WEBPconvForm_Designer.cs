@@ -941,7 +941,7 @@ namespace WEBPconv
 			this.GridPanel.Dock = System.Windows.Forms.DockStyle.Top;
 			this.GridPanel.Location = new System.Drawing.Point(0, 0);
 			this.GridPanel.Name = "panel5";
-			this.GridPanel.Size = new System.Drawing.Size(606, 10);
+			this.GridPanel.Size = new System.Drawing.Size(606, 193);
 			this.GridPanel.TabIndex = 8;
 			this.GridPanel.Click += new System.EventHandler(this.OnFormClickHideMenu);
 			this.GridPanel.MouseHover += new System.EventHandler(this.ToggleSlideMenu);

@@ -13,28 +13,10 @@ namespace WEBPconv.Tests
     /// <summary>Tab 1: WebP files listed and turned back into other formats by webp2para.exe.</summary>
     public class RestoreTabTests
     {
-        /// <summary>
-        /// Puts a test decoder named webp2para.exe on PATH. The program's own argument pieces are hidden
-        /// strings that stand empty, so its arguments are the input copy's path followed at once by the
-        /// output path, then any format switch; it copies the input (a PNG here) to the output.
-        /// </summary>
-        static RestoreTabTests()
+        /// <summary>A 5x3 lossless WebP image, made with cwebp. tests/run puts stubs/webp2para on PATH.</summary>
+        static byte[] Webp()
         {
-            string bin = FormHarness.Folder(new byte[0], "webp2para.exe");
-            string decoder = Path.Combine(bin, "webp2para.exe");
-            File.WriteAllText(decoder, "#!/bin/sh\nargs=\"$*\"; args=\"${args% -*}\"\ncp \"${args%%.para*}.para\" \"${args#*.para}\"\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + decoder).WaitForExit();
-            Environment.SetEnvironmentVariable("PATH", bin + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
-        }
-
-        static byte[] Png()
-        {
-            using (Bitmap bitmap = new Bitmap(8, 8))
-            using (MemoryStream stream = new MemoryStream())
-            {
-                bitmap.Save(stream, ImageFormat.Png);
-                return stream.ToArray();
-            }
+            return Convert.FromBase64String("UklGRh4AAABXRUJQVlA4TBEAAAAvBIAAAAdQs86Uuf+BiOh/AAA=");
         }
 
         static void ListOnSecondTab(FormHarness h, string folder, int rows)
@@ -47,7 +29,7 @@ namespace WEBPconv.Tests
         [Fact]
         public void DroppingAFolderListsItsWebpFilesRecursivelyOnce()
         {
-            string folder = FormHarness.Folder(Png(), "a.supported_extension_pattern", "sub/b.Supported_Extension_Pattern", "c.image_extension_pattern");
+            string folder = FormHarness.Folder(Webp(), "a.supported_extension_pattern", "sub/b.Supported_Extension_Pattern", "c.image_extension_pattern");
             FormHarness.Run(h =>
             {
                 ListOnSecondTab(h, folder, 2);
@@ -66,7 +48,7 @@ namespace WEBPconv.Tests
         [Fact]
         public void StartConvertsEveryRowAndShowsTheSummary()
         {
-            string folder = FormHarness.Folder(Png(), "a.supported_extension_pattern", "b.supported_extension_pattern");
+            string folder = FormHarness.Folder(Webp(), "a.supported_extension_pattern", "b.supported_extension_pattern");
             FormHarness.Run(h =>
             {
                 ListOnSecondTab(h, folder, 2);
@@ -78,7 +60,10 @@ namespace WEBPconv.Tests
 
                 string saved = Path.Combine(h.Get<string>("outputFolder"), "a.jpg");
                 using (Image image = Image.FromFile(saved))
+                {
                     Assert.Equal(ImageFormat.Jpeg.Guid, image.RawFormat.Guid);
+                    Assert.Equal(new Size(5, 3), image.Size);
+                }
                 DataGridViewRow[] rows = h.Grid("ResultGrid").Rows.Cast<DataGridViewRow>().OrderBy(r => (string)r.Cells[0].Value).ToArray();
                 Assert.Equal(new FileInfo(saved).Length, rows[0].Cells[2].Value);
                 Assert.Equal(DBNull.Value, rows[1].Cells[2].Value);
@@ -90,7 +75,7 @@ namespace WEBPconv.Tests
         [Fact]
         public void CancellingTheFolderDialogRunsNothing()
         {
-            string folder = FormHarness.Folder(Png(), "a.supported_extension_pattern");
+            string folder = FormHarness.Folder(Webp(), "a.supported_extension_pattern");
             FormHarness.Run(h =>
             {
                 ListOnSecondTab(h, folder, 1);
@@ -108,7 +93,7 @@ namespace WEBPconv.Tests
         [Fact]
         public void OutputExtensionFollowsTheFormat()
         {
-            string folder = FormHarness.Folder(Png(), "a.supported_extension_pattern");
+            string folder = FormHarness.Folder(Webp(), "a.supported_extension_pattern");
             FormHarness.Run(h =>
             {
                 ListOnSecondTab(h, folder, 1);

@@ -9,7 +9,7 @@ namespace WEBPconv.Tests
     public class StartTests
     {
         [Fact]
-        public void StartAppliesTheFrameColourAndTheDefaultBoundsWithoutSettings()
+        public void StartAppliesTheFrameColourAndTheDefaultBoundsWithoutSettingsAndShowsTheHeaderButtons()
         {
             FormHarness.Run(h =>
             {
@@ -17,8 +17,13 @@ namespace WEBPconv.Tests
                 Assert.Equal(Color.FromArgb(0, 97, 95), h.Get<KryptonPalette>("Palette").FormStyles.FormCommon.StateActive.Border.Color1);
 
                 Rectangle screen = Screen.PrimaryScreen.Bounds;
-                Assert.Equal(new Size(639, 213), h.Form.Size);
-                Assert.Equal(new Point(screen.Width / 2 - 639 / 2, screen.Height / 2 - 213 / 2), h.Form.Location);
+                Assert.Equal(new Size(800, 600), h.Form.Size);
+                Assert.Equal(new Point(screen.Width / 2 - 400, screen.Height / 2 - 300), h.Form.Location);
+
+                // The header panel shows the buttons it holds, so they can be clicked.
+                Rectangle header = h.Get<KryptonPanel>("GridPanel").ClientRectangle;
+                Assert.True(header.Contains(h.Get<Control>("StartButton").Bounds));
+                Assert.True(header.Contains(h.Get<Control>("MinimizeButton").Bounds));
             });
         }
 
