@@ -109,6 +109,7 @@ namespace WEBPconv
             }
             catch (Exception)
             {
+                VXNAsync.Invoker(this, new Action(RestoreIdleState));
             }
         }
 
@@ -176,6 +177,24 @@ namespace WEBPconv
             processor.ThreadCompleted += completed;
             IsLoaded = true;
             return processor;
+        }
+
+        /// <summary>
+        /// 変換結果を保存先へ移す。同名のファイルは消さずに残し、"名前 (n)" の最初の空き名を使う(両タブ共通)
+        /// </summary>
+        private string MoveToFreeName(string source, string target)
+        {
+            // Workers finish in parallel, so the free-name check and the move are made under one lock.
+            lock (Jobs)
+            {
+                string free = target;
+                for (int n = 2; File.Exists(free); n++)
+                {
+                    free = Path.Combine(Path.GetDirectoryName(target), Path.GetFileNameWithoutExtension(target) + " (" + n + ")" + Path.GetExtension(target));
+                }
+                File.Move(source, free);
+                return free;
+            }
         }
 
         private void mi_CancelProcessingRow(int index)
@@ -272,8 +291,8 @@ namespace WEBPconv
                 //保存先パス
                 string savePath = Path.Combine(outputFolder, Path.GetFileName(before));
                 // The save path keeps only the source file name with a new extension, so two
-                // sources that differ only in extension map to the same path, and the later one
-                // replaces the earlier.
+                // sources that differ only in extension or folder map to the same path; the later
+                // one is saved under a numbered name.
                 savePath = Path.ChangeExtension(savePath, ResourceLoader.GetCachedString(32098));
 
                 // The extension is upper-cased, so the resource string it is compared with must be
@@ -377,8 +396,10 @@ namespace WEBPconv
                 p.StartInfo.RedirectStandardInput = false;
 
                 p.Start();
-                // Standard error is read to the end before WaitForExit, so the encoder cannot
-                // stall on a full pipe while this thread waits for it to exit.
+                // Standard output is drained in the background and standard error is read to the
+                // end before WaitForExit, so the encoder cannot stall on a full pipe while this
+                // thread waits for it to exit.
+                p.BeginOutputReadLine();
                 p.StandardError.ReadToEnd();
                 p.WaitForExit();
 
@@ -388,13 +409,14 @@ namespace WEBPconv
                 p.Close();
 
                 //正常でない終了コードだったら失敗として処理しておわる
-                if (code > 0)
+                if (code != 0)
                 {
                     //Invoke
                     VXNAsync.Invoker(this, new Action(delegate
                     {
                         this.mi_ResetBugRow(index);
                     }));
+                    File.Delete(tmp);
                     return;
                 }
 
@@ -403,15 +425,8 @@ namespace WEBPconv
                 {
                     try
                     {
-                        //保存先と重複するファイル名だったら削除する
-                        if (File.Exists(savePath))
-                        {
-                            // File.Move throws when the destination exists, so a file already at
-                            // the save path is deleted first.
-                            File.Delete(savePath);
-                        }
-
-                        File.Move(after, savePath);
+                        //保存先と重複するファイル名だったら番号を付ける
+                        savePath = MoveToFreeName(after, savePath);
                     }
                     catch (Exception)
                     {
@@ -420,6 +435,7 @@ namespace WEBPconv
                         {
                             this.mi_ResetFinishedRow(index);
                         }));
+                        File.Delete(tmp);
                         return;
                     }
 
@@ -460,6 +476,7 @@ namespace WEBPconv
                     {
                         this.mi_ResetBugRow(index);
                     }));
+                    File.Delete(tmp);
                 }
             }
         }
@@ -518,7 +535,7 @@ namespace WEBPconv
             }
 
             //終わったらprogressbarを進める
-            PendingCount += 1;
+            Interlocked.Increment(ref PendingCount);
             progressGraph.CurrentValue = PendingCount;
             SetTaskProgressValue(progressGraph.CurrentValue, progressGraph.Maximum);
 

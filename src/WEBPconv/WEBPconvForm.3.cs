@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using VXNFramework.Async;
 using VXNFramework.Controls.FormBasis.Dialog;
@@ -131,8 +132,10 @@ namespace WEBPconv
                 NetProcess.StartInfo.RedirectStandardOutput = true;
                 NetProcess.StartInfo.RedirectStandardInput = false;
                 NetProcess.Start();
-                // Standard error is read to the end before WaitForExit, so the decoder cannot
-                // block on a full error pipe while this thread waits for it to exit.
+                // Standard output is drained in the background and standard error is read to the
+                // end before WaitForExit, so the decoder cannot block on a full pipe while this
+                // thread waits for it to exit.
+                NetProcess.BeginOutputReadLine();
                 NetProcess.StandardError.ReadToEnd();
                 NetProcess.WaitForExit();
 
@@ -140,11 +143,11 @@ namespace WEBPconv
 
                 NetProcess.Close();
 
-                // Only a positive exit code stops here; zero and negative codes go on to the
-                // output-file check.
-                if (exitCode > 0)
+                // Any exit code but zero stops here, before the output-file check.
+                if (exitCode != 0)
                 {
                     VXNAsync.Invoker(this, new Action(context.SetBusyStatus));
+                    File.Delete(webp2para);
                     return;
                 }
 
@@ -170,11 +173,12 @@ namespace WEBPconv
                             break;
                         }
                     case FormatType.GIF:
+                    case FormatType.BMP:
                         {
                             string gifOutTemp = Path.Combine(VXNPath.getApplicationTempPathWithCreateDir(), "TEMPIMG" + Path.GetRandomFileName());
                             using (bmp = new Bitmap(outParaamPath))
                             {
-                                bmp.Save(gifOutTemp, ImageFormat.Gif);
+                                bmp.Save(gifOutTemp, OutputFormat == FormatType.GIF ? ImageFormat.Gif : ImageFormat.Bmp);
                             }
                             outParaamPath = gifOutTemp;
                             break;
@@ -188,20 +192,15 @@ namespace WEBPconv
 
                     try
                     {
-                        // File.Move throws if the target exists, so a file of the same name is
-                        // deleted first. Two sources with the same file name from different
-                        // folders therefore end with only the later one kept. If either step
-                        // fails, the row is marked for retry and the .para copy stays.
-                        if (File.Exists(outPath))
-                        {
-                            File.Delete(outPath);
-                        }
-
-                        File.Move(outParaamPath, outPath);
+                        // A file of the same name stays, and this one takes the first free
+                        // "name (n)", so two sources with the same file name from different
+                        // folders are both kept. If the move fails, the row is marked for retry.
+                        outPath = MoveToFreeName(outParaamPath, outPath);
                     }
                     catch (Exception)
                     {
                         VXNAsync.Invoker(this, new Action(context.SetRetryStatus));
+                        File.Delete(webp2para);
                         return;
                     }
 
@@ -229,6 +228,7 @@ namespace WEBPconv
                 else
                 {
                     VXNAsync.Invoker(this, new Action(context.SetErrorStatus));
+                    File.Delete(webp2para);
                 }
             }
             finally
@@ -308,7 +308,7 @@ namespace WEBPconv
             }
             catch (Exception)
             {
-
+                VXNAsync.Invoker(this, new Action(RestoreIdleState));
             }
         }
 
@@ -324,7 +324,7 @@ namespace WEBPconv
         }
 
         /// <summary>
-        /// Buttons back on, after a cancelled folder dialog or a finished run on either tab.
+        /// Buttons back on, after a cancelled folder dialog, a failed start or a finished run on either tab.
         /// </summary>
         void RestoreIdleState()
         {
@@ -383,7 +383,7 @@ namespace WEBPconv
 
             sj.Owner = this;
 
-            PendingCount += 1;
+            Interlocked.Increment(ref PendingCount);
 
             progressGraph.CurrentValue = PendingCount;
 

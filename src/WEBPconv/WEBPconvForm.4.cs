@@ -108,29 +108,33 @@ namespace WEBPconv
                 ext.FileName = Path.GetExtension(path);
 
                 // Paths already in PendingFiles are skipped, so dropping the same file or folder
-                // again adds no duplicate rows.
-                if (IsImageExtension(ext.FileName) && !PendingFiles.Contains(path))
+                // again adds no duplicate rows. Scans of overlapping drops run in parallel, so the
+                // check and the add are made under one lock.
+                lock (PendingFiles)
                 {
-                    var adder = new FileRowAdder();
-                    adder.NameHolder = ext;
-                    adder.Context = context;
-                    // NameHolder refers to this same object, so the row adder sees the trimmed
-                    // form, e.g. ".png" becomes "PNG". This runs after the extension test, so the
-                    // test still sees the leading dot.
-                    ext.FileName = ext.FileName.Substring(1).ToUpper();
-                    adder.FullName = Path.GetFileName(path);
-                    adder.FileInfo = new FileInfo(path);
-
-                    // Invoke needs a window handle. It runs the row addition on the UI thread and
-                    // waits for it before the path is recorded.
-                    if (IsHandleCreated)
+                    if (IsImageExtension(ext.FileName) && !PendingFiles.Contains(path))
                     {
-                        //追加のメインの処理
-                        this.Invoke(new MethodInvoker(adder.AddFileRow));
+                        var adder = new FileRowAdder();
+                        adder.NameHolder = ext;
+                        adder.Context = context;
+                        // NameHolder refers to this same object, so the row adder sees the trimmed
+                        // form, e.g. ".png" becomes "PNG". This runs after the extension test, so the
+                        // test still sees the leading dot.
+                        ext.FileName = ext.FileName.Substring(1).ToUpper();
+                        adder.FullName = Path.GetFileName(path);
+                        adder.FileInfo = new FileInfo(path);
+
+                        // Invoke needs a window handle. It runs the row addition on the UI thread and
+                        // waits for it before the path is recorded.
+                        if (IsHandleCreated)
+                        {
+                            //追加のメインの処理
+                            this.Invoke(new MethodInvoker(adder.AddFileRow));
+                        }
+                        // The path is recorded even when no handle exists and no row was added, so
+                        // later scans skip it until the tab change clears the list.
+                        PendingFiles.Add(path);      //Add to variable
                     }
-                    // The path is recorded even when no handle exists and no row was added, so
-                    // later scans skip it until the tab change clears the list.
-                    PendingFiles.Add(path);      //Add to variable
                 }
             }
         }
@@ -504,21 +508,24 @@ namespace WEBPconv
                 string ext = Path.GetExtension(path);
 
                 // FailedFiles is the duplicate guard for this list, so a path dropped twice is
-                // added once.
-                if (IsSupportedExtension(ext) && !FailedFiles.Contains(path))
+                // added once, also when two scans run at the same time.
+                lock (FailedFiles)
                 {
-                    var item = new ConvertItem();
-                    item.Context = context;
-                    item.Name = Path.GetFileName(path);
-                    item.FileInfo = new FileInfo(path);
-
-                    if (IsHandleCreated)
+                    if (IsSupportedExtension(ext) && !FailedFiles.Contains(path))
                     {
-                        // Without a handle no row is added, but the path is still recorded in
-                        // FailedFiles.
-                        this.Invoke(new MethodInvoker(item.AddDownloadRow));
+                        var item = new ConvertItem();
+                        item.Context = context;
+                        item.Name = Path.GetFileName(path);
+                        item.FileInfo = new FileInfo(path);
+
+                        if (IsHandleCreated)
+                        {
+                            // Without a handle no row is added, but the path is still recorded in
+                            // FailedFiles.
+                            this.Invoke(new MethodInvoker(item.AddDownloadRow));
+                        }
+                        FailedFiles.Add(path);
                     }
-                    FailedFiles.Add(path);
                 }
             }
         }

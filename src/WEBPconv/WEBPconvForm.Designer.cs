@@ -66,9 +66,12 @@ namespace WEBPconv
                 styler.Row = row;
                 VXNAsync.Invoker(this, new Action(styler.ApplyLinkColors));
             }
-            DataGridViewLinkCell linkCell = (DataGridViewLinkCell)fileGrid.SelectedRows[ResourceData.GetInt32(11)].Cells[ResourceData.GetInt32(15)];
-            linkCell.ActiveLinkColor = Color.White;
-            linkCell.LinkColor = Color.White;
+            if (fileGrid.SelectedRows.Count > ResourceData.GetInt32(11))
+            {
+                DataGridViewLinkCell linkCell = (DataGridViewLinkCell)fileGrid.SelectedRows[ResourceData.GetInt32(11)].Cells[ResourceData.GetInt32(15)];
+                linkCell.ActiveLinkColor = Color.White;
+                linkCell.LinkColor = Color.White;
+            }
             this.ResumeLayout();
         }
     }

@@ -148,6 +148,11 @@ namespace WEBPconv.Tests
 
                 FormHarness.Call(grid, "OnCellContentClick", new DataGridViewCellEventArgs(5, 0));
                 Assert.False(Clipboard.ContainsText());
+
+                // Deselecting the only selected row leaves the selection handler no link cell to colour.
+                grid.Rows[0].Selected = true;
+                grid.Rows[0].Selected = false;
+                Assert.Empty(grid.SelectedRows);
             });
         }
 

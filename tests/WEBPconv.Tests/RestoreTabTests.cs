@@ -48,10 +48,11 @@ namespace WEBPconv.Tests
         [Fact]
         public void StartConvertsEveryRowAndShowsTheSummary()
         {
-            string folder = FormHarness.Folder(Webp(), "a.supported_extension_pattern", "b.supported_extension_pattern");
+            // Two sources of the same name, from different folders.
+            string folder = FormHarness.Folder(Webp(), "a.supported_extension_pattern", "sub/a.supported_extension_pattern", "b.supported_extension_pattern");
             FormHarness.Run(h =>
             {
-                ListOnSecondTab(h, folder, 2);
+                ListOnSecondTab(h, folder, 3);
                 File.Delete(Path.Combine(folder, "b.supported_extension_pattern"));
                 Config.Instance.ImageFormat = Config.FormatType.JPEG;
 
@@ -64,10 +65,12 @@ namespace WEBPconv.Tests
                     Assert.Equal(ImageFormat.Jpeg.Guid, image.RawFormat.Guid);
                     Assert.Equal(new Size(5, 3), image.Size);
                 }
+                // Both are kept: the later one under a numbered name.
+                Assert.Equal(new[] { "a (2).jpg", "a.jpg" }, Directory.GetFiles(h.Get<string>("outputFolder")).Select(Path.GetFileName).OrderBy(n => n));
                 DataGridViewRow[] rows = h.Grid("ResultGrid").Rows.Cast<DataGridViewRow>().OrderBy(r => (string)r.Cells[0].Value).ToArray();
                 Assert.Equal(new FileInfo(saved).Length, rows[0].Cells[2].Value);
-                Assert.Equal(DBNull.Value, rows[1].Cells[2].Value);
-                Assert.Equal(2, h.Get<int>("PendingCount"));
+                Assert.Equal(DBNull.Value, rows[2].Cells[2].Value);
+                Assert.Equal(3, h.Get<int>("PendingCount"));
                 Assert.True(h.Get<VXNImageButton>("StartButton").EnabledButton);
             });
         }
@@ -91,13 +94,14 @@ namespace WEBPconv.Tests
         }
 
         [Fact]
-        public void OutputExtensionFollowsTheFormat()
+        public void OutputExtensionAndImageFormatFollowTheFormat()
         {
             string folder = FormHarness.Folder(Webp(), "a.supported_extension_pattern");
             FormHarness.Run(h =>
             {
                 ListOnSecondTab(h, folder, 1);
                 string[] extensions = { ".jpg", ".png", ".gif", ".tif", ".bmp", ".png" };
+                ImageFormat[] kinds = { ImageFormat.Jpeg, ImageFormat.Png, ImageFormat.Gif, ImageFormat.Tiff, ImageFormat.Bmp, ImageFormat.Png };
                 foreach (Config.FormatType format in Enum.GetValues(typeof(Config.FormatType)))
                 {
                     string output = FormHarness.Folder(new byte[0]);
@@ -105,7 +109,10 @@ namespace WEBPconv.Tests
                     h.Set("OutputFormat", format);
                     h.Set("outputFolder", output);
                     h.Call("ConvertFile2", h.Nested("ConversionJob", "Path", Path.Combine(folder, "a.supported_extension_pattern"), "Index", 0));
-                    Assert.Equal("a" + extensions[(int)format], Path.GetFileName(Directory.GetFiles(output).Single()));
+                    string saved = Directory.GetFiles(output).Single();
+                    Assert.Equal("a" + extensions[(int)format], Path.GetFileName(saved));
+                    using (Image image = Image.FromFile(saved))
+                        Assert.Equal(kinds[(int)format].Guid, image.RawFormat.Guid);
                 }
             });
         }
