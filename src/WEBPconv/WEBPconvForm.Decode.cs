@@ -19,7 +19,7 @@ namespace WEBPconv
 {
     public partial class WEBPconvForm : KryptonForm
     {
-        void ConvertFile2(ConversionJob job)
+        void DecodeFile(ConversionJob job)
         {
             string path;
             string webp2para;
@@ -40,7 +40,7 @@ namespace WEBPconv
 
             path = job.Path;
 
-            // isProcessing is set in OnNavigatorChanged when the tab changes during a run. Any job
+            // isProcessing is set when Start is clicked again during a run. Any job
             // reached afterwards is marked without starting the decoder.
             if (isProcessing)
             {
@@ -302,7 +302,7 @@ namespace WEBPconv
                 // started in the background.
                 SetTaskProgressState(TaskbarProgressBarState.Indeterminate);
 
-                VXNAsync.Invoker(this, new Action(generateItems));
+                VXNAsync.Invoker(this, new Action(QueueResultJobs));
 
                 VXNAsync.AsyncExecuter(new Action(RunProcessor));
             }
@@ -331,14 +331,14 @@ namespace WEBPconv
             SetButtonsEnabled(true);
         }
 
-        void generateItems()
+        void QueueResultJobs()
         {
             QueueJobs(ResultGrid, 4);
         }
 
         void RunProcessor()
         {
-            BackupProcessor = CreateProcessor(ConvertFile2, ReportProgress, OnItemProcessed, DetachProcessor);
+            BackupProcessor = CreateProcessor(DecodeFile, ReportProgress, OnItemProcessed, DetachProcessor);
             BackupProcessor.Run();
         }
 
@@ -379,7 +379,7 @@ namespace WEBPconv
 
         void ReportProgress(object sender, VXNParallelProcessor<ConversionJob>.ProcessEventArg e)
         {
-            ProgressState2 sj = new ProgressState2();
+            ResultScrollState sj = new ResultScrollState();
 
             sj.Owner = this;
 
@@ -401,13 +401,13 @@ namespace WEBPconv
             VXNAsync.Invoker(this, new Action(sj.ScrollToIndex));
         }
 
-        void OnNavigatorChanged(object sender, EventArgs e)
+        void OnStartButtonClick(object sender, EventArgs e)
         {
             switch (TabNavigator.SelectedIndex)
             {
                 case 0:
-                    // While a run is loaded, changing the tab only sets isProcessing, and
-                    // ConvertFile2 then skips the remaining jobs. An open slide menu is hidden
+                    // While a run is loaded, Start only sets isProcessing, and
+                    // ConvertFile then skips the remaining jobs. An open slide menu is hidden
                     // first, and the same action continues in its callback.
                     if (IsLoaded)
                     {

@@ -490,8 +490,8 @@ namespace WEBPconv
 			this.MainPanel.Size = new System.Drawing.Size(126, 70);
 			this.MainPanel.StateCommon.Color1 = System.Drawing.Color.FromArgb(((int)(((byte)(127)))), ((int)(((byte)(0)))), ((int)(((byte)(128)))));
 			this.MainPanel.TabIndex = 7;
-			this.MainPanel.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnQueueFileDrop);
-			this.MainPanel.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnResultDragEnter);
+			this.MainPanel.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnMainPanelDrop);
+			this.MainPanel.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnMainPanelDragEnter);
 			// 
 			// HeaderLabel
 			// 
@@ -503,7 +503,7 @@ namespace WEBPconv
 			this.HeaderLabel.StateCommon.ShortText.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.HeaderLabel.TabIndex = 7;
 			this.HeaderLabel.Values.Text = "Please Select";
-			this.HeaderLabel.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnFileDrop2);
+			this.HeaderLabel.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnHeaderLabelDrop);
 			this.HeaderLabel.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnDragEnterEffect);
 			// 
 			// fileGrid
@@ -564,7 +564,7 @@ namespace WEBPconv
 			this.fileGrid.StateCommon.HeaderColumn.Content.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.fileGrid.TabIndex = 7;
 			this.fileGrid.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.CopyCellToClipboard);
-			this.fileGrid.SelectionChanged += new System.EventHandler(this.RefreshRows);
+			this.fileGrid.SelectionChanged += new System.EventHandler(this.ColorLinkCells);
 			this.fileGrid.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnFileDrop);
 			this.fileGrid.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnFileDragEnter);
 			// 
@@ -944,8 +944,8 @@ namespace WEBPconv
 			this.GridPanel.Size = new System.Drawing.Size(606, 193);
 			this.GridPanel.TabIndex = 8;
 			this.GridPanel.Click += new System.EventHandler(this.OnFormClickHideMenu);
-			this.GridPanel.MouseHover += new System.EventHandler(this.ToggleSlideMenu);
-			this.GridPanel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnFormMouseDown);
+			this.GridPanel.MouseHover += new System.EventHandler(this.FocusGridPanel);
+			this.GridPanel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnHeaderMouseMove);
 			// 
 			// OpenButton
 			// 
@@ -997,7 +997,7 @@ namespace WEBPconv
 			this.MenuButton.Name = "Auto_Optimization_Button_Maximum";
 			this.MenuButton.Size = new System.Drawing.Size(57, 57);
 			this.MenuButton.TabIndex = 68;
-			this.MenuButton.Click += new System.EventHandler(this.OnTabSelectedIndexChanged);
+			this.MenuButton.Click += new System.EventHandler(this.OnClearButtonClick);
 			// 
 			// StartButton
 			// 
@@ -1014,7 +1014,7 @@ namespace WEBPconv
 			this.StartButton.Name = "Auto_Optimization_Button_Minimum";
 			this.StartButton.Size = new System.Drawing.Size(57, 57);
 			this.StartButton.TabIndex = 31;
-			this.StartButton.Click += new System.EventHandler(this.OnNavigatorChanged);
+			this.StartButton.Click += new System.EventHandler(this.OnStartButtonClick);
 			// 
 			// progressGraph
 			// 
@@ -1109,9 +1109,9 @@ namespace WEBPconv
 			this.StateCommon.OverlayHeaders = ComponentFactory.Krypton.Toolkit.InheritBool.False;
 			this.Text = "画像エンコード 最適化ソフトウェア";
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.OnFormClosedSaveSettings);
-			this.Load += new System.EventHandler(this.OnFormShown);
+			this.Load += new System.EventHandler(this.OnFormLoad);
 			this.Shown += new System.EventHandler(this.OnStartAnimation);
-			this.Resize += new System.EventHandler(this.OnIdleEvent);
+			this.Resize += new System.EventHandler(this.OnFormResize);
 			this.StatusBar.ResumeLayout(false);
 			this.StatusBar.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.ToolbarPanel)).EndInit();

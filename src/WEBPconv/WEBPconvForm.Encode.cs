@@ -101,7 +101,7 @@ namespace WEBPconv
                 }
 
                 SetTaskProgressState(TaskbarProgressBarState.Indeterminate);
-                VXNAsync.Invoker(this, new Action(ShowConversionRunning));
+                VXNAsync.Invoker(this, new Action(QueueFileJobs));
 
                 // RunConversion runs off the UI thread, so ConvertFile updates rows only through
                 // VXNAsync.Invoker.
@@ -128,7 +128,7 @@ namespace WEBPconv
         /// <summary>
         /// 一覧の行ごとに変換ジョブを積む
         /// </summary>
-        private void ShowConversionRunning()
+        private void QueueFileJobs()
         {
             QueueJobs(fileGrid, ResourceData.GetInt32(18));
         }
@@ -138,7 +138,7 @@ namespace WEBPconv
         /// </summary>
         private void RunConversion()
         {
-            EncodeProcessor = CreateProcessor(ConvertFile, OnProcessingCompleted, OnBeforeProcessing, OnFormClosing);
+            EncodeProcessor = CreateProcessor(ConvertFile, OnProcessingCompleted, OnBeforeProcessing, OnConversionCompleted);
             EncodeProcessor.Run();
         }
 
@@ -486,7 +486,7 @@ namespace WEBPconv
         /// </summary>
         /// <param name="sender">イベント送信オブジェクト</param>
         /// <param name="e">イベント</param>
-        private void OnFormClosing(object sender, EventArgs e)
+        private void OnConversionCompleted(object sender, EventArgs e)
         {
             IsLoaded = false;
 
@@ -495,7 +495,7 @@ namespace WEBPconv
             EncodeProcessor.BeforeProcess -= new EventHandler<VXNParallelProcessor<ConversionJob>.ProcessEventArg>(OnBeforeProcessing);
             // This handler is subscribed to EncodeProcessor.ThreadCompleted, so it runs when the
             // batch ends, not when the form closes.
-            EncodeProcessor.ThreadCompleted -= new EventHandler(OnFormClosing);
+            EncodeProcessor.ThreadCompleted -= new EventHandler(OnConversionCompleted);
 
             //Invoke
             if (this.IsHandleCreated)

@@ -155,7 +155,7 @@ namespace WEBPconv
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void OnTabSelectedIndexChanged(object sender, EventArgs e)
+        private void OnClearButtonClick(object sender, EventArgs e)
         {
             switch (TabNavigator.SelectedIndex)
             {
@@ -195,7 +195,7 @@ namespace WEBPconv
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void OnFormMouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void OnHeaderMouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
@@ -211,7 +211,7 @@ namespace WEBPconv
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void OnFileDrop2(object sender, DragEventArgs e)
+        private void OnHeaderLabelDrop(object sender, DragEventArgs e)
         {
             // The cast to string[] runs only when file-drop data is present. Other drag data is
             // ignored.
@@ -283,7 +283,7 @@ namespace WEBPconv
             // The two start-up tasks are queued separately, and nothing here orders them against
             // each other or against the storyboard.
             VXNAsync.AsyncExecuter(new Action(RunStartupWork));
-            VXNAsync.AsyncExecuter(new Action(RunStartupWork2));
+            VXNAsync.AsyncExecuter(new Action(RunStartupUpdateCheck));
         }
 
         /// <summary>
@@ -310,7 +310,7 @@ namespace WEBPconv
         /// <summary>
         /// 起動時の処理: アップデートの確認
         /// </summary>
-        private void RunStartupWork2()
+        private void RunStartupUpdateCheck()
         {
             VXNAsync.Invoker(this, new Action(CheckForUpdates));
         }
@@ -535,7 +535,7 @@ namespace WEBPconv
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void OnQueueFileDrop(object sender, DragEventArgs e)
+        private void OnMainPanelDrop(object sender, DragEventArgs e)
         {
             if (e.Data.GetDataPresent(DataFormats.FileDrop) != false)
             {
@@ -548,7 +548,7 @@ namespace WEBPconv
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void OnResultDragEnter(object sender, DragEventArgs e)
+        private void OnMainPanelDragEnter(object sender, DragEventArgs e)
         {
             //コピー可能な形式かどうかチェックする
             e.Effect = DragDropEffects.Copy;
@@ -578,7 +578,7 @@ namespace WEBPconv
             e.Effect = DragDropEffects.Copy;
         }
 
-        private void OnIdleEvent(object sender, EventArgs e)
+        private void OnFormResize(object sender, EventArgs e)
         {
         }
     }

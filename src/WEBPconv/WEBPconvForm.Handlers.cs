@@ -22,7 +22,7 @@ namespace WEBPconv
             base.Dispose(disposing);
         }
 
-        private void ToggleSlideMenu(object sender, EventArgs e)
+        private void FocusGridPanel(object sender, EventArgs e)
         {
             if (!slideMenu.IsMenuShown)
             {
@@ -57,7 +57,7 @@ namespace WEBPconv
             }
         }
 
-        private void RefreshRows(object sender, EventArgs e)
+        private void ColorLinkCells(object sender, EventArgs e)
         {
             this.SuspendLayout();
             foreach (DataGridViewRow row in fileGrid.Rows)

@@ -274,7 +274,7 @@ namespace WEBPconv
             }
         }
 
-        private sealed class ProgressState2
+        private sealed class ResultScrollState
         {
             public int Index;
 

@@ -170,7 +170,7 @@ namespace WEBPconv
             this.slideMenu.Dock = DockStyle.Fill;
             this.ContentPanel.Dock = DockStyle.Fill;
 
-            this.slideMenu.MenuShownAfter += ToggleSlideMenu;
+            this.slideMenu.MenuShownAfter += FocusGridPanel;
 
             Color highlight = Color.FromArgb(ResourceData.GetInt32(22), ResourceData.GetInt32(23), ResourceData.GetInt32(9));
             this.HighlightColor = highlight;
@@ -311,7 +311,7 @@ namespace WEBPconv
             }
         }
 
-        private void OnFormShown(object sender, EventArgs e)
+        private void OnFormLoad(object sender, EventArgs e)
         {
             this.StartButton.EnabledButton = false;
             this.MenuButton.EnabledButton = false;
@@ -356,7 +356,7 @@ namespace WEBPconv
 
         /// <summary>
         /// After any failure of the default load, this retries through the overload that takes a
-        /// path. An exception from that retry is not caught here and reaches OnFormShown.
+        /// path. An exception from that retry is not caught here and reaches OnFormLoad.
         /// </summary>
         private void LoadSettings()
         {

@@ -108,7 +108,7 @@ namespace WEBPconv.Tests
                     Directory.CreateDirectory(output);
                     h.Set("OutputFormat", format);
                     h.Set("outputFolder", output);
-                    h.Call("ConvertFile2", h.Nested("ConversionJob", "Path", Path.Combine(folder, "a.supported_extension_pattern"), "Index", 0));
+                    h.Call("DecodeFile", h.Nested("ConversionJob", "Path", Path.Combine(folder, "a.supported_extension_pattern"), "Index", 0));
                     string saved = Directory.GetFiles(output).Single();
                     Assert.Equal("a" + extensions[(int)format], Path.GetFileName(saved));
                     using (Image image = Image.FromFile(saved))
