@@ -418,7 +418,7 @@ namespace WEBPconv
 			}
 		}
 
-		public bool AlphatForDec
+		public bool AlphaForDec
 		{
 			get {
 				return _alpha4dec;

@@ -77,21 +77,21 @@ namespace WEBPconv
 
                 NetProcess.StartInfo.Arguments += ResourceLoader.GetCachedString(31919);
 
-                if (CompletedCount == 0)
+                if (DitherStrength == 0)
                 {
                     NetProcess.StartInfo.Arguments += ResourceLoader.GetCachedString(31834);
                 }
                 else
                 {
-                    NetProcess.StartInfo.Arguments = NetProcess.StartInfo.Arguments + ResourceLoader.GetCachedString(31823) + CompletedCount + ResourceLoader.GetCachedString(32088);
+                    NetProcess.StartInfo.Arguments = NetProcess.StartInfo.Arguments + ResourceLoader.GetCachedString(31823) + DitherStrength + ResourceLoader.GetCachedString(32088);
                 }
 
-                if (IsDragging)
+                if (AlphaForDec)
                 {
                     NetProcess.StartInfo.Arguments += ResourceLoader.GetCachedString(32694);
                 }
 
-                if (!ShowTooltips)
+                if (!EnableFilterForDec)
                 {
                     NetProcess.StartInfo.Arguments += " -nofilter";
                 }
@@ -263,11 +263,11 @@ namespace WEBPconv
 
                 saveToDesktop = Config.Instance.SavetoDesktop;
 
-                CompletedCount = Config.Instance.DitherStrength;
+                DitherStrength = Config.Instance.DitherStrength;
 
-                ShowTooltips = Config.Instance.EnableFilterForDec;
+                EnableFilterForDec = Config.Instance.EnableFilterForDec;
 
-                IsDragging = Config.Instance.AlphatForDec;
+                AlphaForDec = Config.Instance.AlphaForDec;
 
                 if (saveToDesktop)
                 {

@@ -55,18 +55,18 @@ namespace WEBPconv
                 progressGraph.AlertColor = HighlightColor;
 
                 //設定の取得
-                ThreadLimit = Config.Instance.QualityLevel;
-                IsConverting = Config.Instance.Lossless;
-                IsCancelled = Config.Instance.Autofilter;
+                QualityLevel = Config.Instance.QualityLevel;
+                Lossless = Config.Instance.Lossless;
+                Autofilter = Config.Instance.Autofilter;
                 Preset = Config.Instance.PpresetFormat;
-                QualityLevel = Config.Instance.CompressionMethod;
-                IsLossless = Config.Instance.KeepMetaData;
-                IsSaved = Config.Instance.JpegLike;
-                IsDirty = Config.Instance.AlphaCleanup;
-                ProgressStep = Config.Instance.DeblockingFilter;
-                IsPaused = Config.Instance.Resize;
-                Timeout = Config.Instance.ResizeWidth;
-                BatchSize = Config.Instance.ResizeHeight;
+                CompressionMethod = Config.Instance.CompressionMethod;
+                KeepMetaData = Config.Instance.KeepMetaData;
+                JpegLike = Config.Instance.JpegLike;
+                AlphaCleanup = Config.Instance.AlphaCleanup;
+                DeblockingFilter = Config.Instance.DeblockingFilter;
+                ResizeImage = Config.Instance.Resize;
+                ResizeWidth = Config.Instance.ResizeWidth;
+                ResizeHeight = Config.Instance.ResizeHeight;
                 saveToDesktop = Config.Instance.SavetoDesktop;
 
                 //保存先がデスクトップの場合はフォルダを作成する
@@ -302,15 +302,15 @@ namespace WEBPconv
                 //拡張子に応じて使用するエンコーダーを切り替える
                 if (ResourceLoader.GetCachedString(32103).Equals(ext))
                 {
-                    // This encoder gets no preset and none of the metadata, filter, alpha or
-                    // resize options, only the three numeric values and the lossless choice.
+                    // This encoder gets no preset and none of the lossless, filter, alpha or
+                    // resize options, only the three numeric values and the metadata choice.
                     p.StartInfo.FileName = ResourceLoader.GetCachedString(32105);
 
-                    p.StartInfo.Arguments += ResourceLoader.GetCachedString(32070) + ThreadLimit + ResourceLoader.GetCachedString(32088);
-                    p.StartInfo.Arguments += ResourceLoader.GetCachedString(32066) + QualityLevel + ResourceLoader.GetCachedString(32088);
-                    p.StartInfo.Arguments += ResourceLoader.GetCachedString(32092) + ProgressStep + ResourceLoader.GetCachedString(32088);
+                    p.StartInfo.Arguments += ResourceLoader.GetCachedString(32070) + QualityLevel + ResourceLoader.GetCachedString(32088);
+                    p.StartInfo.Arguments += ResourceLoader.GetCachedString(32066) + CompressionMethod + ResourceLoader.GetCachedString(32088);
+                    p.StartInfo.Arguments += ResourceLoader.GetCachedString(32092) + DeblockingFilter + ResourceLoader.GetCachedString(32088);
 
-                    if (IsLossless)
+                    if (KeepMetaData)
                     {
                         p.StartInfo.Arguments += ResourceLoader.GetCachedString(32078);
                     }
@@ -348,11 +348,11 @@ namespace WEBPconv
                             p.StartInfo.Arguments += ResourceLoader.GetCachedString(31798);
                             break;
                     }
-                    p.StartInfo.Arguments += ResourceLoader.GetCachedString(32070) + ThreadLimit + ResourceLoader.GetCachedString(32088);
-                    p.StartInfo.Arguments += ResourceLoader.GetCachedString(32066) + QualityLevel + ResourceLoader.GetCachedString(32088);
-                    p.StartInfo.Arguments += ResourceLoader.GetCachedString(32092) + ProgressStep + ResourceLoader.GetCachedString(32088);
+                    p.StartInfo.Arguments += ResourceLoader.GetCachedString(32070) + QualityLevel + ResourceLoader.GetCachedString(32088);
+                    p.StartInfo.Arguments += ResourceLoader.GetCachedString(32066) + CompressionMethod + ResourceLoader.GetCachedString(32088);
+                    p.StartInfo.Arguments += ResourceLoader.GetCachedString(32092) + DeblockingFilter + ResourceLoader.GetCachedString(32088);
 
-                    if (IsLossless)
+                    if (KeepMetaData)
                     {
                         p.StartInfo.Arguments += ResourceLoader.GetCachedString(32078);
                     }
@@ -361,27 +361,25 @@ namespace WEBPconv
                         p.StartInfo.Arguments += ResourceLoader.GetCachedString(31935);
                     }
 
-                    if (IsSaved)
+                    if (JpegLike)
                     {
                         p.StartInfo.Arguments += ResourceLoader.GetCachedString(31800);
                     }
-                    if (IsDirty)
+                    if (AlphaCleanup)
                     {
                         p.StartInfo.Arguments += ResourceLoader.GetCachedString(31788);
                     }
-                    if (IsConverting)
+                    if (Lossless)
                     {
                         p.StartInfo.Arguments += ResourceLoader.GetCachedString(31772);
                     }
-                    if (IsCancelled)
+                    if (Autofilter)
                     {
                         p.StartInfo.Arguments += ResourceLoader.GetCachedString(31745);
                     }
-                    if (IsPaused)
+                    if (ResizeImage)
                     {
-                        // The two resize values are passed as Timeout then BatchSize, which hold
-                        // Config.ResizeWidth and Config.ResizeHeight.
-                        p.StartInfo.Arguments += ResourceLoader.GetCachedString(31756) + Timeout + ResourceLoader.GetCachedString(32088) + BatchSize + ResourceLoader.GetCachedString(32088);
+                        p.StartInfo.Arguments += ResourceLoader.GetCachedString(31756) + ResizeWidth + ResourceLoader.GetCachedString(32088) + ResizeHeight + ResourceLoader.GetCachedString(32088);
                     }
 
                     p.StartInfo.Arguments += ResourceLoader.GetCachedString(31919);

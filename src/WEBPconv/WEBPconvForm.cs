@@ -49,21 +49,21 @@ namespace WEBPconv
         bool saveToDesktop = true;
         string outputFolder;
 
-        bool IsConverting;
-        bool IsCancelled;
+        bool Lossless;
+        bool Autofilter;
 
-        int ThreadLimit = ResourceData.GetInt32(3);
-        int QualityLevel = 4;
+        int QualityLevel = ResourceData.GetInt32(3);
+        int CompressionMethod = 4;
 
-        bool IsLossless = true;
-        bool IsSaved;
-        bool IsDirty;
-        int ProgressStep = ResourceData.GetInt32(6);
-        bool IsPaused;
-        int BatchSize = ResourceData.GetInt32(8);
-        int Timeout = ResourceData.GetInt32(8);
-        bool IsDragging;
-        bool ShowTooltips = true;
+        bool KeepMetaData = true;
+        bool JpegLike;
+        bool AlphaCleanup;
+        int DeblockingFilter = ResourceData.GetInt32(6);
+        bool ResizeImage;
+        int ResizeHeight = ResourceData.GetInt32(8);
+        int ResizeWidth = ResourceData.GetInt32(8);
+        bool AlphaForDec;
+        bool EnableFilterForDec = true;
 
         Config.FormatType OutputFormat = Config.FormatType.WEBP;
 
@@ -73,7 +73,7 @@ namespace WEBPconv
         VXNParallelProcessor<ConversionJob> BackupProcessor;
         List<ConversionJob> Jobs = new List<ConversionJob>();
 
-        int CompletedCount;
+        int DitherStrength;
 
         List<string> PendingFiles = new List<string>();
 
