@@ -40,21 +40,21 @@ namespace WEBPconv
 
             path = job.Path;
 
-            // isProcessing is set when Start is clicked again during a run. Any job
-            // reached afterwards is marked without starting the decoder.
-            if (isProcessing)
+            // stopRequested is set when Start is clicked again during a run or the list is
+            // cleared. Any job reached afterwards is marked without starting the decoder.
+            if (stopRequested)
             {
-                VXNAsync.Invoker(this, new Action(context.SetPendingStatus));
+                VXNAsync.Invoker(this, new Action(context.SetCancelledStatus));
                 return;
             }
 
             if (!File.Exists(path))
             {
-                VXNAsync.Invoker(this, new Action(context.SetQueuedStatus));
+                VXNAsync.Invoker(this, new Action(context.SetNotFoundStatus));
                 return;
             }
 
-            VXNAsync.Invoker(this, new Action(context.SetCompleteStatus));
+            VXNAsync.Invoker(this, new Action(context.SetConvertingStatus));
 
             Process NetProcess = new Process();
             try
@@ -146,7 +146,7 @@ namespace WEBPconv
                 // Any exit code but zero stops here, before the output-file check.
                 if (exitCode != 0)
                 {
-                    VXNAsync.Invoker(this, new Action(context.SetBusyStatus));
+                    VXNAsync.Invoker(this, new Action(context.SetDecoderErrorStatus));
                     File.Delete(webp2para);
                     return;
                 }
@@ -194,12 +194,12 @@ namespace WEBPconv
                     {
                         // A file of the same name stays, and this one takes the first free
                         // "name (n)", so two sources with the same file name from different
-                        // folders are both kept. If the move fails, the row is marked for retry.
+                        // folders are both kept. If the move fails, the row shows the move error.
                         outPath = MoveToFreeName(outParaamPath, outPath);
                     }
                     catch (Exception)
                     {
-                        VXNAsync.Invoker(this, new Action(context.SetRetryStatus));
+                        VXNAsync.Invoker(this, new Action(context.SetMoveErrorStatus));
                         File.Delete(webp2para);
                         return;
                     }
@@ -222,12 +222,12 @@ namespace WEBPconv
                     }
                     catch (Exception)
                     {
-                        VXNAsync.Invoker(this, new Action(context.SetWaitingStatus));
+                        VXNAsync.Invoker(this, new Action(context.SetCleanupErrorStatus));
                     }
                 }
                 else
                 {
-                    VXNAsync.Invoker(this, new Action(context.SetErrorStatus));
+                    VXNAsync.Invoker(this, new Action(context.SetFailedStatus));
                     File.Delete(webp2para);
                 }
             }
@@ -249,8 +249,8 @@ namespace WEBPconv
                 VXNAsync.Invoker(this, new Action(PrepareConversion));
 
                 //진행상황 초기화
-                isProcessing = false;
-                PendingCount = 0;
+                stopRequested = false;
+                FinishedCount = 0;
 
                 totalCount = ResultGrid.Rows.Count;
 
@@ -383,13 +383,13 @@ namespace WEBPconv
 
             sj.Owner = this;
 
-            Interlocked.Increment(ref PendingCount);
+            Interlocked.Increment(ref FinishedCount);
 
-            progressGraph.CurrentValue = PendingCount;
+            progressGraph.CurrentValue = FinishedCount;
 
             SetTaskProgressValue(progressGraph.CurrentValue, progressGraph.Maximum);
 
-            SetStatusText(ResourceLoader.GetCachedString(31866) + PendingCount + ResourceLoader.GetCachedString(31849) + totalCount + ResourceLoader.GetCachedString(31831));
+            SetStatusText(ResourceLoader.GetCachedString(31866) + FinishedCount + ResourceLoader.GetCachedString(31849) + totalCount + ResourceLoader.GetCachedString(31831));
 
             sj.Index = e.item.Index;
 
@@ -406,12 +406,12 @@ namespace WEBPconv
             switch (TabNavigator.SelectedIndex)
             {
                 case 0:
-                    // While a run is loaded, Start only sets isProcessing, and
+                    // While a run is loaded, Start only sets stopRequested, and
                     // ConvertFile then skips the remaining jobs. An open slide menu is hidden
                     // first, and the same action continues in its callback.
                     if (IsLoaded)
                     {
-                        isProcessing = true;
+                        stopRequested = true;
                         return;
                     }
 
@@ -425,7 +425,7 @@ namespace WEBPconv
 
                     if (IsLoaded)
                     {
-                        isProcessing = true;
+                        stopRequested = true;
                         return;
                     }
 

@@ -44,11 +44,11 @@ namespace WEBPconv
                 VXNAsync.Invoker(this, new Action(PrepareConversionUi));
 
                 //状態の初期化
-                isProcessing = false;
+                stopRequested = false;
                 totalCount = fileGrid.Rows.Count;
                 // OnProcessingCompleted increments this once per finished file and copies it to
                 // the progress graph.
-                PendingCount = 0;
+                FinishedCount = 0;
                 progressGraph.CurrentValue = 0;
                 SetTaskProgressValue(progressGraph.CurrentValue, progressGraph.Maximum);
                 progressGraph.PieForeColor = HighlightColor;
@@ -197,27 +197,27 @@ namespace WEBPconv
             }
         }
 
-        private void mi_CancelProcessingRow(int index)
+        private void SetCancelledStatus(int index)
         {
             fileGrid[4, index].Value = ResourceLoader.GetCachedString(25730);
         }
 
-        private void mi_NotFoundRow(int index)
+        private void SetNotFoundStatus(int index)
         {
             fileGrid[4, index].Value = ResourceLoader.GetCachedString(25737);
         }
 
-        private void mi_ProcessingRow(int index)
+        private void SetConvertingStatus(int index)
         {
             fileGrid[4, index].Value = ResourceLoader.GetCachedString(25952);
         }
 
-        private void mi_ResetBugRow(int index)
+        private void SetFailedStatus(int index)
         {
             fileGrid[4, index].Value = ResourceLoader.GetCachedString(25826);
         }
 
-        private void mi_ResetFinishedRow(int index)
+        private void SetSaveErrorStatus(int index)
         {
             fileGrid[4, index].Value = ResourceLoader.GetCachedString(25849);
         }
@@ -225,7 +225,7 @@ namespace WEBPconv
         /// <summary>
         /// 変換後のサイズ・削減率・保存先を行に書く
         /// </summary>
-        private void mi_FinishedRow(int index, string savePath, long espace, double reduce)
+        private void WriteSizeCells(int index, string savePath, long espace, double reduce)
         {
             fileGrid[3, index].Value = espace;
             fileGrid[4, index].Value = reduce.ToString(ResourceLoader.GetCachedString(25808)) + ResourceLoader.GetCachedString(25799);
@@ -245,12 +245,12 @@ namespace WEBPconv
             int index = job.Index;
 
             //もう中断されていたら処理をしない
-            if (isProcessing)
+            if (stopRequested)
             {
                 //Invoke
                 VXNAsync.Invoker(this, new Action(delegate
                 {
-                    mi_CancelProcessingRow(index);
+                    SetCancelledStatus(index);
                 }));
 
                 return;
@@ -262,7 +262,7 @@ namespace WEBPconv
                 //Invoke
                 VXNAsync.Invoker(this, new Action(delegate
                 {
-                    mi_NotFoundRow(index);
+                    SetNotFoundStatus(index);
                 }));
 
                 return;
@@ -271,7 +271,7 @@ namespace WEBPconv
             //Invoke
             VXNAsync.Invoker(this, new Action(delegate
             {
-                mi_ProcessingRow(index);
+                SetConvertingStatus(index);
             }));
 
             using (Process p = new Process())
@@ -412,7 +412,7 @@ namespace WEBPconv
                     //Invoke
                     VXNAsync.Invoker(this, new Action(delegate
                     {
-                        this.mi_ResetBugRow(index);
+                        this.SetFailedStatus(index);
                     }));
                     File.Delete(tmp);
                     return;
@@ -431,7 +431,7 @@ namespace WEBPconv
                         //Invoke
                         VXNAsync.Invoker(this, new Action(delegate
                         {
-                            this.mi_ResetFinishedRow(index);
+                            this.SetSaveErrorStatus(index);
                         }));
                         File.Delete(tmp);
                         return;
@@ -450,7 +450,7 @@ namespace WEBPconv
                     //Invoke
                     VXNAsync.Invoker(this, new Action(delegate
                     {
-                        mi_FinishedRow(index, savePath, espace, reduce);
+                        WriteSizeCells(index, savePath, espace, reduce);
                     }));
 
                     try
@@ -463,7 +463,7 @@ namespace WEBPconv
                         //Invoke
                         VXNAsync.Invoker(this, new Action(delegate
                         {
-                            this.mi_ResetFinishedRow(index);
+                            this.SetSaveErrorStatus(index);
                         }));
                     }
                 }
@@ -472,7 +472,7 @@ namespace WEBPconv
                     //Invoke
                     VXNAsync.Invoker(this, new Action(delegate
                     {
-                        this.mi_ResetBugRow(index);
+                        this.SetFailedStatus(index);
                     }));
                     File.Delete(tmp);
                 }
@@ -533,12 +533,12 @@ namespace WEBPconv
             }
 
             //終わったらprogressbarを進める
-            Interlocked.Increment(ref PendingCount);
-            progressGraph.CurrentValue = PendingCount;
+            Interlocked.Increment(ref FinishedCount);
+            progressGraph.CurrentValue = FinishedCount;
             SetTaskProgressValue(progressGraph.CurrentValue, progressGraph.Maximum);
 
             // totalCount is fixed at the row count when the run started.
-            SetStatusText(ResourceLoader.GetCachedString(31866) + PendingCount + ResourceLoader.GetCachedString(31849) + totalCount + ResourceLoader.GetCachedString(31831));
+            SetStatusText(ResourceLoader.GetCachedString(31866) + FinishedCount + ResourceLoader.GetCachedString(31849) + totalCount + ResourceLoader.GetCachedString(31831));
         }
     }
 }

@@ -160,7 +160,7 @@ namespace WEBPconv
             switch (TabNavigator.SelectedIndex)
             {
                 // Clearing PendingFiles along with the grid lets files from the old list be
-                // dropped again. Both branches set isProcessing and disable the start button.
+                // dropped again. Both branches set stopRequested and disable the start button.
                 case 0:                
                     //webpのtab
                     FileTable.Rows.Clear();                //DataGridViewの内容を全てクリア
@@ -169,7 +169,7 @@ namespace WEBPconv
 
                     MenuButton.EnabledButton = false;       //ボタン制御
 
-                    isProcessing = true;
+                    stopRequested = true;
                     StartButton.EnabledButton = false;
                     break;
                 default:
@@ -177,11 +177,11 @@ namespace WEBPconv
                     SettingsPanel.Visible = true;
                     // This list guards against duplicates on the other tab, so it is cleared with
                     // that grid.
-                    FailedFiles.Clear();                                //現在設定されている変換ファイルをクリア
+                    ResultFiles.Clear();                                //現在設定されている変換ファイルをクリア
 
                     MenuButton.EnabledButton = false;       //ボタン制御
 
-                    isProcessing = true;
+                    stopRequested = true;
                     StartButton.EnabledButton = false;
                     break;
             }
@@ -507,11 +507,11 @@ namespace WEBPconv
             {
                 string ext = Path.GetExtension(path);
 
-                // FailedFiles is the duplicate guard for this list, so a path dropped twice is
+                // ResultFiles is the duplicate guard for this list, so a path dropped twice is
                 // added once, also when two scans run at the same time.
-                lock (FailedFiles)
+                lock (ResultFiles)
                 {
-                    if (IsSupportedExtension(ext) && !FailedFiles.Contains(path))
+                    if (IsSupportedExtension(ext) && !ResultFiles.Contains(path))
                     {
                         var item = new ConvertItem();
                         item.Context = context;
@@ -521,10 +521,10 @@ namespace WEBPconv
                         if (IsHandleCreated)
                         {
                             // Without a handle no row is added, but the path is still recorded in
-                            // FailedFiles.
+                            // ResultFiles.
                             this.Invoke(new MethodInvoker(item.AddDownloadRow));
                         }
-                        FailedFiles.Add(path);
+                        ResultFiles.Add(path);
                     }
                 }
             }

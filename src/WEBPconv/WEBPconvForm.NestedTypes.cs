@@ -130,40 +130,40 @@ namespace WEBPconv
             public WEBPconvForm Owner;
 
             /// <summary>
-            /// Every setter here writes only column 3 of RowIndex. The busy, retry and waiting
-            /// states show the same text.
+            /// Every setter here writes only column 3 of RowIndex. The decoder, move and clean-up
+            /// error states show the same text.
             /// </summary>
-            public void SetPendingStatus()
+            public void SetCancelledStatus()
             {
                 Owner.ResultGrid[3, RowIndex].Value = ResourceLoader.GetCachedString(25730);
             }
 
-            public void SetQueuedStatus()
+            public void SetNotFoundStatus()
             {
                 Owner.ResultGrid[3, RowIndex].Value = ResourceLoader.GetCachedString(25737);
             }
 
-            public void SetCompleteStatus()
+            public void SetConvertingStatus()
             {
                 Owner.ResultGrid[3, RowIndex].Value = ResourceLoader.GetCachedString(25952);
             }
 
-            public void SetBusyStatus()
+            public void SetDecoderErrorStatus()
             {
                 Owner.ResultGrid[3, RowIndex].Value = ResourceLoader.GetCachedString(25849);
             }
 
-            public void SetRetryStatus()
+            public void SetMoveErrorStatus()
             {
                 Owner.ResultGrid[3, RowIndex].Value = ResourceLoader.GetCachedString(25849);
             }
 
-            public void SetWaitingStatus()
+            public void SetCleanupErrorStatus()
             {
                 Owner.ResultGrid[3, RowIndex].Value = ResourceLoader.GetCachedString(25849);
             }
 
-            public void SetErrorStatus()
+            public void SetFailedStatus()
             {
                 Owner.ResultGrid[3, RowIndex].Value = ResourceLoader.GetCachedString(25826);
             }

@@ -33,7 +33,7 @@ namespace WEBPconv
         /// <summary>
         /// This flag is volatile, so reads from other threads see the latest write without locking.
         /// </summary>
-        volatile bool isProcessing;
+        volatile bool stopRequested;
         MenuPanel SideMenu;
         TaskbarManager Taskbar;
 
@@ -43,7 +43,7 @@ namespace WEBPconv
         Color HighlightColor = Color.Empty;
 
         bool IsLoaded;
-        int PendingCount;
+        int FinishedCount;
         int totalCount;
 
         bool saveToDesktop = true;
@@ -80,7 +80,7 @@ namespace WEBPconv
         int FileCount = 2;
 
         bool IsRecursive;
-        List<string> FailedFiles = new List<string>();
+        List<string> ResultFiles = new List<string>();
 
         IContainer Components;
         StatusStrip StatusBar;

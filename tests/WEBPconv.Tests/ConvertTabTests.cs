@@ -62,7 +62,7 @@ namespace WEBPconv.Tests
                 Assert.False(menu.VisibleMenu);
                 // Only the file that still exists is copied for the encoder.
                 Assert.Equal(copies + 1, Directory.GetFiles(temp, "*.image_extension_pattern").Length);
-                Assert.Equal(2, h.Get<int>("PendingCount"));
+                Assert.Equal(2, h.Get<int>("FinishedCount"));
                 Assert.Equal(TaskbarProgressBarState.NoProgress, TaskbarManager.Instance.State);
                 Assert.Equal(2, TaskbarManager.Instance.Value);
                 // Nothing was converted, so nothing was saved.
@@ -83,7 +83,7 @@ namespace WEBPconv.Tests
 
                 h.Click("StartButton");
 
-                Assert.True(h.Get<bool>("isProcessing"));
+                Assert.True(h.Get<bool>("stopRequested"));
                 Assert.Null(h.Get<object>("EncodeProcessor"));
                 h.Grid("fileGrid")[4, 0].Value = "x";
                 // A cancelled job returns before the encoder is started.

@@ -70,7 +70,7 @@ namespace WEBPconv.Tests
                 DataGridViewRow[] rows = h.Grid("ResultGrid").Rows.Cast<DataGridViewRow>().OrderBy(r => (string)r.Cells[0].Value).ToArray();
                 Assert.Equal(new FileInfo(saved).Length, rows[0].Cells[2].Value);
                 Assert.Equal(DBNull.Value, rows[2].Cells[2].Value);
-                Assert.Equal(3, h.Get<int>("PendingCount"));
+                Assert.Equal(3, h.Get<int>("FinishedCount"));
                 Assert.True(h.Get<VXNImageButton>("StartButton").EnabledButton);
             });
         }
