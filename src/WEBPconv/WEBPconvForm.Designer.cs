@@ -34,13 +34,13 @@ namespace WEBPconv
 			this.HintLabel = new System.Windows.Forms.ToolStripStatusLabel();
 			this.Palette = new ComponentFactory.Krypton.Toolkit.KryptonPalette(this.Components);
 			this.PaletteManager = new ComponentFactory.Krypton.Toolkit.KryptonManager(this.Components);
-			this.ContextMenuItem = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
+			this.CloseMenuItem = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItem();
 			this.ContextMenuItems = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItems();
 			this.NameColumn = new System.Windows.Forms.ColumnHeader();
 			this.SizeColumn = new System.Windows.Forms.ColumnHeader();
 			this.ListMenuItems = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItems();
 			this.GridMenuItems = new ComponentFactory.Krypton.Toolkit.KryptonContextMenuItems();
-			this.OpenMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.TopMostMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.ToolbarPanel = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
 			this.ContentPanel = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
 			this.TabNavigator = new ComponentFactory.Krypton.Navigator.KryptonNavigator();
@@ -88,10 +88,10 @@ namespace WEBPconv
 			this.OpenButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
 			this.OverlayPanel = new System.Windows.Forms.Panel();
 			this.TitleLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-			this.MenuButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
+			this.ClearButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
 			this.StartButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
 			this.progressGraph = new VXNFramework.Controls.FormBasis.Graph.VXBPieGraph();
-			this.MinimizeButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
+			this.SlideMenuButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
 			this.slideMenu = new VXNFramework.Controls.FormBasis.Panel.VXNSlideMenuPanel();
 			this.OpenDialog = new System.Windows.Forms.OpenFileDialog();
 			this.StatusBar.SuspendLayout();
@@ -388,9 +388,9 @@ namespace WEBPconv
 			this.PaletteManager.GlobalPalette = this.Palette;
 			this.PaletteManager.GlobalPaletteMode = ComponentFactory.Krypton.Toolkit.PaletteModeManager.Custom;
 			// 
-			// ContextMenuItem
+			// CloseMenuItem
 			// 
-			this.ContextMenuItem.Text = "閉じる";
+			this.CloseMenuItem.Text = "閉じる";
 			// 
 			// NameColumn
 			// 
@@ -402,11 +402,11 @@ namespace WEBPconv
 			this.SizeColumn.Text = "";
 			this.SizeColumn.Width = 107;
 			// 
-			// OpenMenuItem
+			// TopMostMenuItem
 			// 
-			this.OpenMenuItem.Name = "KMnu_TopMost";
-			this.OpenMenuItem.Size = new System.Drawing.Size(167, 22);
-			this.OpenMenuItem.Text = "ウィンドウを常に最前面にする";
+			this.TopMostMenuItem.Name = "KMnu_TopMost";
+			this.TopMostMenuItem.Size = new System.Drawing.Size(167, 22);
+			this.TopMostMenuItem.Text = "ウィンドウを常に最前面にする";
 			// 
 			// ToolbarPanel
 			// 
@@ -934,10 +934,10 @@ namespace WEBPconv
 			this.GridPanel.Controls.Add(this.OpenButton);
 			this.GridPanel.Controls.Add(this.OverlayPanel);
 			this.GridPanel.Controls.Add(this.TitleLabel);
-			this.GridPanel.Controls.Add(this.MenuButton);
+			this.GridPanel.Controls.Add(this.ClearButton);
 			this.GridPanel.Controls.Add(this.StartButton);
 			this.GridPanel.Controls.Add(this.progressGraph);
-			this.GridPanel.Controls.Add(this.MinimizeButton);
+			this.GridPanel.Controls.Add(this.SlideMenuButton);
 			this.GridPanel.Dock = System.Windows.Forms.DockStyle.Top;
 			this.GridPanel.Location = new System.Drawing.Point(0, 0);
 			this.GridPanel.Name = "panel5";
@@ -982,22 +982,22 @@ namespace WEBPconv
 			this.TitleLabel.TabIndex = 172;
 			this.TitleLabel.Values.Text = "ここにフォルダ、ファイルをドラック＆ドロップ";
 			// 
-			// MenuButton
+			// ClearButton
 			// 
-			this.MenuButton.BackColor = System.Drawing.Color.Transparent;
-			this.MenuButton.EnableAutoGrayScale = false;
-			this.MenuButton.Location = new System.Drawing.Point(111, 6);
-			this.MenuButton.Margin = new System.Windows.Forms.Padding(0);
-			this.MenuButton.MouseDownStateImage = global::WEBPconv.Properties.Resources.GetBitmap15();
-			this.MenuButton.MouseDownStateImage2ND = ((System.Drawing.Image)(resources.GetObject("Auto_Optimization_Button_Maximum.MouseDownStateImage2ND")));
-			this.MenuButton.MouseNormalStateImage = global::WEBPconv.Properties.Resources.GetBitmap16();
-			this.MenuButton.MouseNormalStateImage2ND = ((System.Drawing.Image)(resources.GetObject("Auto_Optimization_Button_Maximum.MouseNormalStateImage2ND")));
-			this.MenuButton.MouseOverStateImage = global::WEBPconv.Properties.Resources.GetBitmap17();
-			this.MenuButton.MouseOverStateImage2ND = ((System.Drawing.Image)(resources.GetObject("Auto_Optimization_Button_Maximum.MouseOverStateImage2ND")));
-			this.MenuButton.Name = "Auto_Optimization_Button_Maximum";
-			this.MenuButton.Size = new System.Drawing.Size(57, 57);
-			this.MenuButton.TabIndex = 68;
-			this.MenuButton.Click += new System.EventHandler(this.OnClearButtonClick);
+			this.ClearButton.BackColor = System.Drawing.Color.Transparent;
+			this.ClearButton.EnableAutoGrayScale = false;
+			this.ClearButton.Location = new System.Drawing.Point(111, 6);
+			this.ClearButton.Margin = new System.Windows.Forms.Padding(0);
+			this.ClearButton.MouseDownStateImage = global::WEBPconv.Properties.Resources.GetBitmap15();
+			this.ClearButton.MouseDownStateImage2ND = ((System.Drawing.Image)(resources.GetObject("Auto_Optimization_Button_Maximum.MouseDownStateImage2ND")));
+			this.ClearButton.MouseNormalStateImage = global::WEBPconv.Properties.Resources.GetBitmap16();
+			this.ClearButton.MouseNormalStateImage2ND = ((System.Drawing.Image)(resources.GetObject("Auto_Optimization_Button_Maximum.MouseNormalStateImage2ND")));
+			this.ClearButton.MouseOverStateImage = global::WEBPconv.Properties.Resources.GetBitmap17();
+			this.ClearButton.MouseOverStateImage2ND = ((System.Drawing.Image)(resources.GetObject("Auto_Optimization_Button_Maximum.MouseOverStateImage2ND")));
+			this.ClearButton.Name = "Auto_Optimization_Button_Maximum";
+			this.ClearButton.Size = new System.Drawing.Size(57, 57);
+			this.ClearButton.TabIndex = 68;
+			this.ClearButton.Click += new System.EventHandler(this.OnClearButtonClick);
 			// 
 			// StartButton
 			// 
@@ -1042,23 +1042,23 @@ namespace WEBPconv
 			this.progressGraph.TextOffset = new System.Drawing.Point(0, 0);
 			this.progressGraph.VisibleCounter = false;
 			// 
-			// MinimizeButton
+			// SlideMenuButton
 			// 
-			this.MinimizeButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.MinimizeButton.BackColor = System.Drawing.Color.Transparent;
-			this.MinimizeButton.EnableAutoGrayScale = false;
-			this.MinimizeButton.Location = new System.Drawing.Point(180, 142);
-			this.MinimizeButton.Margin = new System.Windows.Forms.Padding(0);
-			this.MinimizeButton.MouseDownStateImage = global::WEBPconv.Properties.Resources.GetBitmap05();
-			this.MinimizeButton.MouseDownStateImage2ND = global::WEBPconv.Properties.Resources.GetBitmap05();
-			this.MinimizeButton.MouseNormalStateImage = global::WEBPconv.Properties.Resources.GetBitmap06();
-			this.MinimizeButton.MouseNormalStateImage2ND = global::WEBPconv.Properties.Resources.GetBitmap14();
-			this.MinimizeButton.MouseOverStateImage = global::WEBPconv.Properties.Resources.GetBitmap10();
-			this.MinimizeButton.MouseOverStateImage2ND = global::WEBPconv.Properties.Resources.GetBitmap10();
-			this.MinimizeButton.Name = "RemoveAllSelectFileButton";
-			this.MinimizeButton.Size = new System.Drawing.Size(69, 51);
-			this.MinimizeButton.TabIndex = 7;
-			this.MinimizeButton.Click += new System.EventHandler(this.OnMenuButtonClick);
+			this.SlideMenuButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+			this.SlideMenuButton.BackColor = System.Drawing.Color.Transparent;
+			this.SlideMenuButton.EnableAutoGrayScale = false;
+			this.SlideMenuButton.Location = new System.Drawing.Point(180, 142);
+			this.SlideMenuButton.Margin = new System.Windows.Forms.Padding(0);
+			this.SlideMenuButton.MouseDownStateImage = global::WEBPconv.Properties.Resources.GetBitmap05();
+			this.SlideMenuButton.MouseDownStateImage2ND = global::WEBPconv.Properties.Resources.GetBitmap05();
+			this.SlideMenuButton.MouseNormalStateImage = global::WEBPconv.Properties.Resources.GetBitmap06();
+			this.SlideMenuButton.MouseNormalStateImage2ND = global::WEBPconv.Properties.Resources.GetBitmap14();
+			this.SlideMenuButton.MouseOverStateImage = global::WEBPconv.Properties.Resources.GetBitmap10();
+			this.SlideMenuButton.MouseOverStateImage2ND = global::WEBPconv.Properties.Resources.GetBitmap10();
+			this.SlideMenuButton.Name = "RemoveAllSelectFileButton";
+			this.SlideMenuButton.Size = new System.Drawing.Size(69, 51);
+			this.SlideMenuButton.TabIndex = 7;
+			this.SlideMenuButton.Click += new System.EventHandler(this.OnSlideMenuButtonClick);
 			// 
 			// slideMenu
 			// 

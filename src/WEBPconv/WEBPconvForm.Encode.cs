@@ -145,7 +145,7 @@ namespace WEBPconv
         private void SetButtonsEnabled(bool enabled)
         {
             StartButton.EnabledButton = enabled;
-            MenuButton.EnabledButton = enabled;
+            ClearButton.EnabledButton = enabled;
             OpenButton.EnabledButton = enabled;
         }
 

@@ -167,7 +167,7 @@ namespace WEBPconv
                     MainPanel.Visible = true;
                     PendingFiles.Clear();                                //現在設定されている変換ファイルをクリア
 
-                    MenuButton.EnabledButton = false;       //ボタン制御
+                    ClearButton.EnabledButton = false;       //ボタン制御
 
                     stopRequested = true;
                     StartButton.EnabledButton = false;
@@ -179,7 +179,7 @@ namespace WEBPconv
                     // that grid.
                     ResultFiles.Clear();                                //現在設定されている変換ファイルをクリア
 
-                    MenuButton.EnabledButton = false;       //ボタン制御
+                    ClearButton.EnabledButton = false;       //ボタン制御
 
                     stopRequested = true;
                     StartButton.EnabledButton = false;
@@ -237,7 +237,7 @@ namespace WEBPconv
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void OnMenuButtonClick(object sender, EventArgs e)
+        private void OnSlideMenuButtonClick(object sender, EventArgs e)
         {
             // The same button toggles the menu between shown and hidden.
             if (!slideMenu.VisibleMenu)
@@ -294,13 +294,13 @@ namespace WEBPconv
             var adder = new MenuItemAdder();
             adder.Owner = this;
             adder.FirstMenuItem = new VXNSlideMenuItem();
-            adder.FirstMenuItem.Text = OpenMenuItem.Text;
+            adder.FirstMenuItem.Text = TopMostMenuItem.Text;
             adder.FirstMenuItem.Click += delegate { TopMost = !TopMost; };
             adder.SecondMenuItem = new VXNSlideMenuItem();
             adder.SecondMenuItem.Text = "Version_Message_3";
             adder.SecondMenuItem.Click += delegate { CheckForUpdates(); };
             adder.ThirdMenuItem = new VXNSlideMenuItem();
-            adder.ThirdMenuItem.Text = ContextMenuItem.Text;
+            adder.ThirdMenuItem.Text = CloseMenuItem.Text;
             adder.ThirdMenuItem.Click += delegate { Close(); };
 
             VXNAsync.Invoker(this, new Action(adder.AddFirstItem));
@@ -408,17 +408,17 @@ namespace WEBPconv
                 case 0:
                     //webpのtab
                     TitleLabel.Text = "Drag And Drop To Convert Webp";
-                    // Start and menu buttons are enabled only while the grid on the current tab
+                    // Start and clear buttons are enabled only while the grid on the current tab
                     // has at least one row.
                     StartButton.EnabledButton = fileGrid.Rows.Count > 0;
-                    MenuButton.EnabledButton = fileGrid.Rows.Count > 0;
+                    ClearButton.EnabledButton = fileGrid.Rows.Count > 0;
 
                     break;
                 default:
                     TitleLabel.Text = "Drag And Drop To Convert JPEG";
 
                     StartButton.EnabledButton = ResultGrid.Rows.Count > 0;
-                    MenuButton.EnabledButton = ResultGrid.Rows.Count > 0;
+                    ClearButton.EnabledButton = ResultGrid.Rows.Count > 0;
 
                     break;
             }

@@ -330,7 +330,7 @@ namespace WEBPconv
                 if (count > 0)
                 {
                     Owner.StartButton.EnabledButton = true;
-                    Owner.MenuButton.EnabledButton = true;
+                    Owner.ClearButton.EnabledButton = true;
                 }
 
                 if (Owner.fileGrid.Rows.Count == 0)
@@ -447,8 +447,8 @@ namespace WEBPconv
 
             private void ApplySecondaryButtonState()
             {
-                Owner.MenuButton.Visible = true;
-                Owner.MenuButton.EnabledButton = false;
+                Owner.ClearButton.Visible = true;
+                Owner.ClearButton.EnabledButton = false;
             }
 
             private void ApplyStatusPanelVisibility()
@@ -558,7 +558,7 @@ namespace WEBPconv
                 if (count > 0)
                 {
                     Owner.StartButton.EnabledButton = true;
-                    Owner.MenuButton.EnabledButton = true;
+                    Owner.ClearButton.EnabledButton = true;
                 }
 
                 if (Owner.ResultGrid.Rows.Count == 0)

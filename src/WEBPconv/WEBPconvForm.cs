@@ -90,13 +90,13 @@ namespace WEBPconv
         ToolStripStatusLabel SpeedLabel;
         KryptonManager PaletteManager;
         KryptonPalette Palette;
-        KryptonContextMenuItem ContextMenuItem;
+        KryptonContextMenuItem CloseMenuItem;
         KryptonContextMenuItems ContextMenuItems;
         ColumnHeader NameColumn;
         ColumnHeader SizeColumn;
         KryptonContextMenuItems ListMenuItems;
         KryptonContextMenuItems GridMenuItems;
-        ToolStripMenuItem OpenMenuItem;
+        ToolStripMenuItem TopMostMenuItem;
         ToolStripStatusLabel HintLabel;
         KryptonPanel ToolbarPanel;
         System.Data.DataTable FileTable;
@@ -111,7 +111,7 @@ namespace WEBPconv
         KryptonLabel HeaderLabel;
         KryptonPanel MainPanel;
         KryptonPanel ContentPanel;
-        VXNImageButton MinimizeButton;
+        VXNImageButton SlideMenuButton;
         System.Data.DataColumn IndexColumn;
         KryptonNavigator TabNavigator;
         KryptonPage ConvertPage;
@@ -133,7 +133,7 @@ namespace WEBPconv
         VXNSlideMenuPanel slideMenu;
         Panel OverlayPanel;
         KryptonLabel TitleLabel;
-        VXNImageButton MenuButton;
+        VXNImageButton ClearButton;
         VXNImageButton StartButton;
         VXBPieGraph progressGraph;
         DataGridViewTextBoxColumn GridFileColumn;
@@ -160,7 +160,7 @@ namespace WEBPconv
             // lays out once at ResumeLayout.
             this.SuspendLayout();
             this.StartButton.Visible = false;
-            this.MenuButton.Visible = false;
+            this.ClearButton.Visible = false;
             this.OpenButton.Visible = false;
             this.OverlayPanel.Visible = false;
             this.TitleLabel.Visible = false;
@@ -314,9 +314,9 @@ namespace WEBPconv
         private void OnFormLoad(object sender, EventArgs e)
         {
             this.StartButton.EnabledButton = false;
-            this.MenuButton.EnabledButton = false;
+            this.ClearButton.EnabledButton = false;
 
-            // The startup text is shown before settings load. Start and menu buttons stay disabled
+            // The startup text is shown before settings load. Start and clear buttons stay disabled
             // during this phase.
             TitleLabel.Text = "WEBP変換ソフトを起動中∩^ω^)...";
             LoadSettings();

@@ -32,7 +32,7 @@ namespace WEBPconv.Tests
 
                 Assert.Equal(new[] { "a.image_extension_pattern", "b.IMAGE_EXTENSION_PATTERN" }, Names(grid, 0));
                 Assert.Equal(Path.Combine(folder, "sub", "b.IMAGE_EXTENSION_PATTERN"), Names(grid, 6)[1]);
-                Assert.True(h.Get<VXNImageButton>("MenuButton").EnabledButton);
+                Assert.True(h.Get<VXNImageButton>("ClearButton").EnabledButton);
 
                 h.Drop("HeaderLabel", folder);
                 h.Pump(300);
@@ -50,7 +50,7 @@ namespace WEBPconv.Tests
                 h.WaitFor(() => h.Grid("fileGrid").Rows.Count == 2, "the rows");
                 File.Delete(Path.Combine(folder, "b.image_extension_pattern"));
                 VXNSlideMenuPanel menu = h.Get<VXNSlideMenuPanel>("slideMenu");
-                h.Click("MinimizeButton");
+                h.Click("SlideMenuButton");
                 h.WaitFor(() => menu.IsMenuShown, "the menu");
 
                 string temp = VXNPath.getApplicationTempPathWithCreateDir();
@@ -121,7 +121,7 @@ namespace WEBPconv.Tests
                 h.Drop("fileGrid", folder);
                 h.WaitFor(() => grid.Rows.Count == 1, "the row");
 
-                h.Click("MenuButton");
+                h.Click("ClearButton");
                 Assert.Equal(0, grid.Rows.Count);
 
                 h.Drop("fileGrid", folder);

@@ -17,11 +17,11 @@ namespace WEBPconv.Tests
             FormHarness.Run(h =>
             {
                 VXNSlideMenuPanel menu = h.Get<VXNSlideMenuPanel>("slideMenu");
-                h.Click("MinimizeButton");
+                h.Click("SlideMenuButton");
                 h.WaitFor(() => menu.IsMenuShown, "the menu");
 
                 Control[] items = h.MenuItems().OrderBy(i => i.Top).ToArray();
-                Assert.Equal(new[] { h.Get<ToolStripMenuItem>("OpenMenuItem").Text, "閉じる" }, items.Select(i => i.Text));
+                Assert.Equal(new[] { h.Get<ToolStripMenuItem>("TopMostMenuItem").Text, "閉じる" }, items.Select(i => i.Text));
 
                 FormHarness.Call(items[0], "OnClick", System.EventArgs.Empty);
                 Assert.True(h.Form.TopMost);

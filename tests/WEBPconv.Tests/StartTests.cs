@@ -23,7 +23,7 @@ namespace WEBPconv.Tests
                 // The header panel shows the buttons it holds, so they can be clicked.
                 Rectangle header = h.Get<KryptonPanel>("GridPanel").ClientRectangle;
                 Assert.True(header.Contains(h.Get<Control>("StartButton").Bounds));
-                Assert.True(header.Contains(h.Get<Control>("MinimizeButton").Bounds));
+                Assert.True(header.Contains(h.Get<Control>("SlideMenuButton").Bounds));
             });
         }
 
