@@ -22,11 +22,11 @@ namespace WEBPconv
         void DecodeFile(ConversionJob job)
         {
             string path;
-            string webp2para;
+            string inputCopy;
 
             string outPath;
 
-            string outParaamPath;
+            string decodedPath;
 
             Bitmap bmp;
 
@@ -62,12 +62,12 @@ namespace WEBPconv
                 // Each call gets a random temp name, so jobs running in parallel do not share an
                 // input copy. ChangeExtension swaps the random extension, e.g. "k3f9x2ab.q1z"
                 // becomes "k3f9x2ab.para".
-                webp2para = Path.Combine(VXNPath.getApplicationTempPathWithCreateDir(), Path.GetRandomFileName());
-                webp2para = Path.ChangeExtension(webp2para, ".para");
+                inputCopy = Path.Combine(VXNPath.getApplicationTempPathWithCreateDir(), Path.GetRandomFileName());
+                inputCopy = Path.ChangeExtension(inputCopy, ".para");
 
-                outParaamPath = Path.Combine(VXNPath.getApplicationTempPathWithCreateDir(), string.Format("TEMP_{0}", Path.GetRandomFileName()));
+                decodedPath = Path.Combine(VXNPath.getApplicationTempPathWithCreateDir(), string.Format("TEMP_{0}", Path.GetRandomFileName()));
 
-                File.Copy(path, webp2para, true);
+                File.Copy(path, inputCopy, true);
 
                 // The output keeps the source file name, and the switch below replaces its
                 // extension, e.g. "photo.webp" becomes "photo.jpg".
@@ -96,8 +96,8 @@ namespace WEBPconv
                     NetProcess.StartInfo.Arguments += " -nofilter";
                 }
 
-                NetProcess.StartInfo.Arguments = NetProcess.StartInfo.Arguments + ResourceLoader.GetCachedString(31914) + webp2para + ResourceLoader.GetCachedString(31912);
-                NetProcess.StartInfo.Arguments = NetProcess.StartInfo.Arguments + ResourceLoader.GetCachedString(31893) + outParaamPath + ResourceLoader.GetCachedString(31912);
+                NetProcess.StartInfo.Arguments = NetProcess.StartInfo.Arguments + ResourceLoader.GetCachedString(31914) + inputCopy + ResourceLoader.GetCachedString(31912);
+                NetProcess.StartInfo.Arguments = NetProcess.StartInfo.Arguments + ResourceLoader.GetCachedString(31893) + decodedPath + ResourceLoader.GetCachedString(31912);
 
                 switch (OutputFormat)
                 {
@@ -147,7 +147,7 @@ namespace WEBPconv
                 if (exitCode != 0)
                 {
                     VXNAsync.Invoker(this, new Action(context.SetDecoderErrorStatus));
-                    File.Delete(webp2para);
+                    File.Delete(inputCopy);
                     return;
                 }
 
@@ -157,9 +157,9 @@ namespace WEBPconv
                         {
                             string jpgOutTemp = Path.Combine(VXNPath.getApplicationTempPathWithCreateDir(), "TEMPIMG" + Path.GetRandomFileName());
                             // A Bitmap loaded from a file keeps that file locked until disposed.
-                            // The using block releases it before outParaamPath is pointed at the
+                            // The using block releases it before decodedPath is pointed at the
                             // re-encoded file.
-                            using (Bitmap originalPng = new Bitmap(outParaamPath))
+                            using (Bitmap originalPng = new Bitmap(decodedPath))
                             {
                                 EncoderParameters ep = new EncoderParameters(1);
                                 EncoderParameter p = new EncoderParameter(Encoder.Quality, (long)Config.Instance.JpegLevel);
@@ -169,23 +169,23 @@ namespace WEBPconv
 
                                 originalPng.Save(jpgOutTemp, jpegInfo, ep);
                             }
-                            outParaamPath = jpgOutTemp;
+                            decodedPath = jpgOutTemp;
                             break;
                         }
                     case FormatType.GIF:
                     case FormatType.BMP:
                         {
                             string gifOutTemp = Path.Combine(VXNPath.getApplicationTempPathWithCreateDir(), "TEMPIMG" + Path.GetRandomFileName());
-                            using (bmp = new Bitmap(outParaamPath))
+                            using (bmp = new Bitmap(decodedPath))
                             {
                                 bmp.Save(gifOutTemp, OutputFormat == FormatType.GIF ? ImageFormat.Gif : ImageFormat.Bmp);
                             }
-                            outParaamPath = gifOutTemp;
+                            decodedPath = gifOutTemp;
                             break;
                         }
                 }
 
-                if (File.Exists(outParaamPath))
+                if (File.Exists(decodedPath))
                 {
                     ProgressTracker tracker = new ProgressTracker();
                     tracker.Parent = context;
@@ -195,12 +195,12 @@ namespace WEBPconv
                         // A file of the same name stays, and this one takes the first free
                         // "name (n)", so two sources with the same file name from different
                         // folders are both kept. If the move fails, the row shows the move error.
-                        outPath = MoveToFreeName(outParaamPath, outPath);
+                        outPath = MoveToFreeName(decodedPath, outPath);
                     }
                     catch (Exception)
                     {
                         VXNAsync.Invoker(this, new Action(context.SetMoveErrorStatus));
-                        File.Delete(webp2para);
+                        File.Delete(inputCopy);
                         return;
                     }
 
@@ -218,7 +218,7 @@ namespace WEBPconv
                     // delete it changes the status but does not undo the conversion.
                     try
                     {
-                        File.Delete(webp2para);
+                        File.Delete(inputCopy);
                     }
                     catch (Exception)
                     {
@@ -228,7 +228,7 @@ namespace WEBPconv
                 else
                 {
                     VXNAsync.Invoker(this, new Action(context.SetFailedStatus));
-                    File.Delete(webp2para);
+                    File.Delete(inputCopy);
                 }
             }
             finally
@@ -348,7 +348,7 @@ namespace WEBPconv
         /// </summary>
         void DetachProcessor(object sender, EventArgs e)
         {
-            MenuState sg = new MenuState();
+            ResultSummary sg = new ResultSummary();
 
             sg.Owner = this;
 

@@ -225,9 +225,9 @@ namespace WEBPconv
         /// <summary>
         /// 変換後のサイズ・削減率・保存先を行に書く
         /// </summary>
-        private void WriteSizeCells(int index, string savePath, long espace, double reduce)
+        private void WriteSizeCells(int index, string savePath, long convertedSize, double reduce)
         {
-            fileGrid[3, index].Value = espace;
+            fileGrid[3, index].Value = convertedSize;
             fileGrid[4, index].Value = reduce.ToString(ResourceLoader.GetCachedString(25808)) + ResourceLoader.GetCachedString(25799);
             fileGrid[ResourceData.GetInt32(15), index].Value = Path.GetFileName(savePath);
             fileGrid[ResourceData.GetInt32(18), index].Value = savePath;
@@ -439,18 +439,18 @@ namespace WEBPconv
 
                     //削減量計算・・
                     FileInfo fi = new FileInfo(savePath);
-                    long espace = fi.Length;
+                    long convertedSize = fi.Length;
                     // Column 2 must hold a boxed long, or the cast throws.
-                    long sspace = (long)fileGrid[2, index].Value;
+                    long originalSize = (long)fileGrid[2, index].Value;
                     // Reduction in percent, e.g. 200,000 bytes reduced to 50,000 gives 100 - 25 =
                     // 75. A zero original size does not throw, since double division yields
                     // infinity.
-                    double reduce = 100 - ((double)espace / (double)sspace * 100);
+                    double reduce = 100 - ((double)convertedSize / (double)originalSize * 100);
 
                     //Invoke
                     VXNAsync.Invoker(this, new Action(delegate
                     {
-                        WriteSizeCells(index, savePath, espace, reduce);
+                        WriteSizeCells(index, savePath, convertedSize, reduce);
                     }));
 
                     try
@@ -505,7 +505,7 @@ namespace WEBPconv
 
             SetStatusText(ResourceLoader.GetCachedString(31859));
 
-            VXNAsync.AsyncExecuter(new Action(new ClosingState { Owner = this }.CalculateSizes));
+            VXNAsync.AsyncExecuter(new Action(new FileSummary { Owner = this }.CalculateSizes));
         }
 
         /// <summary>

@@ -75,7 +75,7 @@ namespace WEBPconv
         private void ScanDirectory(string path)
         {
             var context = new ListRowContext();
-            context.Extension = path;
+            context.FilePath = path;
             context.Owner = this;
 
             ///ディレクトリの場合にはディレクトリ内のファイル、及びディレクトリ内のディレクトリを検索する
@@ -105,23 +105,23 @@ namespace WEBPconv
             else if (File.Exists(path))
             {
                 var ext = new FileExtensionInfo();
-                ext.FileName = Path.GetExtension(path);
+                ext.Extension = Path.GetExtension(path);
 
                 // Paths already in PendingFiles are skipped, so dropping the same file or folder
                 // again adds no duplicate rows. Scans of overlapping drops run in parallel, so the
                 // check and the add are made under one lock.
                 lock (PendingFiles)
                 {
-                    if (IsImageExtension(ext.FileName) && !PendingFiles.Contains(path))
+                    if (IsImageExtension(ext.Extension) && !PendingFiles.Contains(path))
                     {
                         var adder = new FileRowAdder();
-                        adder.NameHolder = ext;
+                        adder.ExtensionInfo = ext;
                         adder.Context = context;
-                        // NameHolder refers to this same object, so the row adder sees the trimmed
+                        // ExtensionInfo refers to this same object, so the row adder sees the trimmed
                         // form, e.g. ".png" becomes "PNG". This runs after the extension test, so the
                         // test still sees the leading dot.
-                        ext.FileName = ext.FileName.Substring(1).ToUpper();
-                        adder.FullName = Path.GetFileName(path);
+                        ext.Extension = ext.Extension.Substring(1).ToUpper();
+                        adder.FileName = Path.GetFileName(path);
                         adder.FileInfo = new FileInfo(path);
 
                         // Invoke needs a window handle. It runs the row addition on the UI thread and
@@ -483,7 +483,7 @@ namespace WEBPconv
         private void ScanQueuedDirectory(string path)
         {
             var context = new ListFileContext();
-            context.FileName = path;
+            context.FilePath = path;
             context.Owner = this;
 
             if (Directory.Exists(path))
@@ -522,7 +522,7 @@ namespace WEBPconv
                         {
                             // Without a handle no row is added, but the path is still recorded in
                             // ResultFiles.
-                            this.Invoke(new MethodInvoker(item.AddDownloadRow));
+                            this.Invoke(new MethodInvoker(item.AddResultRow));
                         }
                         ResultFiles.Add(path);
                     }

@@ -17,7 +17,7 @@ namespace WEBPconv
 {
     public partial class WEBPconvForm : ComponentFactory.Krypton.Toolkit.KryptonForm
     {
-        private sealed partial class ClosingState
+        private sealed partial class FileSummary
         {
             public long OriginalBytes;
 
@@ -75,7 +75,7 @@ namespace WEBPconv
 
             internal sealed class SizeProgressUpdater
             {
-                public ClosingState Parent;
+                public FileSummary Parent;
 
                 public double Ratio;
 
@@ -199,7 +199,7 @@ namespace WEBPconv
             }
         }
 
-        private sealed class MenuState
+        private sealed class ResultSummary
         {
             public long OriginalBytes;
 
@@ -251,7 +251,7 @@ namespace WEBPconv
 
             internal sealed class ResultProgressUpdater
             {
-                public MenuState Parent;
+                public ResultSummary Parent;
 
                 public double Ratio;
 
@@ -344,21 +344,21 @@ namespace WEBPconv
         {
             public WEBPconvForm Owner;
 
-            public string Extension;
+            public string FilePath;
         }
 
         private sealed class FileExtensionInfo
         {
-            public string FileName;
+            public string Extension;
         }
 
         private sealed class FileRowAdder
         {
-            public FileExtensionInfo NameHolder;
+            public FileExtensionInfo ExtensionInfo;
 
             public ListRowContext Context;
 
-            public string FullName;
+            public string FileName;
 
             public FileInfo FileInfo;
 
@@ -368,11 +368,11 @@ namespace WEBPconv
                 // Index 2 is left null, so that column takes its DefaultValue when the row is
                 // added. The array must keep the table's column count and order.
                 object[] values = new object[6];
-                values[0] = FullName;
+                values[0] = FileName;
                 values[1] = FileInfo.Length;
                 values[3] = "";
-                values[4] = Context.Extension;
-                values[5] = NameHolder.FileName;
+                values[4] = Context.FilePath;
+                values[5] = ExtensionInfo.Extension;
                 rows.Add(values);
             }
         }
@@ -572,7 +572,7 @@ namespace WEBPconv
         {
             public WEBPconvForm Owner;
 
-            public string FileName;
+            public string FilePath;
         }
 
         private sealed class ConvertItem
@@ -583,7 +583,7 @@ namespace WEBPconv
 
             public FileInfo FileInfo;
 
-            public void AddDownloadRow()
+            public void AddResultRow()
             {
                 DataRowCollection rows = Context.Owner.ResultTable.Rows;
                 // The result table takes five values. Index 2 stays null and takes the column's
@@ -592,7 +592,7 @@ namespace WEBPconv
                 values[0] = Name;
                 values[1] = FileInfo.Length;
                 values[3] = "";
-                values[4] = Context.FileName;
+                values[4] = Context.FilePath;
                 rows.Add(values);
             }
         }

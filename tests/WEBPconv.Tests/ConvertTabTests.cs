@@ -161,7 +161,7 @@ namespace WEBPconv.Tests
         {
             // Saved bytes in kilobytes, in megabytes, and a grown file in bytes.
             long[,] cases = { { 3072, 1024 }, { 4 * 1048576, 1048576 }, { 100, 200 } };
-            FormHarness.Run(h => Assert.Equal(new[] { "2", "3", "-100" }, h.Summaries("FileTable", "ClosingState", "CalculateSizes", cases)));
+            FormHarness.Run(h => Assert.Equal(new[] { "2", "3", "-100" }, h.Summaries("FileTable", "FileSummary", "CalculateSizes", cases)));
         }
     }
 }

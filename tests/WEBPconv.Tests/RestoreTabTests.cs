@@ -122,7 +122,7 @@ namespace WEBPconv.Tests
         {
             // Growth in kilobytes, in megabytes, and a smaller file in bytes.
             long[,] cases = { { 1024, 3072 }, { 1048576, 4 * 1048576 }, { 200, 100 } };
-            FormHarness.Run(h => Assert.Equal(new[] { "2", "3", "-100" }, h.Summaries("ResultTable", "MenuState", "SummarizeRows", cases)));
+            FormHarness.Run(h => Assert.Equal(new[] { "2", "3", "-100" }, h.Summaries("ResultTable", "ResultSummary", "SummarizeRows", cases)));
         }
     }
 }
