@@ -83,7 +83,7 @@ namespace WEBPconv
                 }
                 else
                 {
-                    NetProcess.StartInfo.Arguments = NetProcess.StartInfo.Arguments + ResourceLoader.GetCachedString(31823) + DitherStrength + ResourceLoader.GetCachedString(32088);
+                    NetProcess.StartInfo.Arguments += ResourceLoader.GetCachedString(31823) + DitherStrength + ResourceLoader.GetCachedString(32088);
                 }
 
                 if (AlphaForDec)
@@ -96,8 +96,8 @@ namespace WEBPconv
                     NetProcess.StartInfo.Arguments += " -nofilter";
                 }
 
-                NetProcess.StartInfo.Arguments = NetProcess.StartInfo.Arguments + ResourceLoader.GetCachedString(31914) + inputCopy + ResourceLoader.GetCachedString(31912);
-                NetProcess.StartInfo.Arguments = NetProcess.StartInfo.Arguments + ResourceLoader.GetCachedString(31893) + decodedPath + ResourceLoader.GetCachedString(31912);
+                NetProcess.StartInfo.Arguments += ResourceLoader.GetCachedString(31914) + inputCopy + ResourceLoader.GetCachedString(31912);
+                NetProcess.StartInfo.Arguments += ResourceLoader.GetCachedString(31893) + decodedPath + ResourceLoader.GetCachedString(31912);
 
                 switch (OutputFormat)
                 {
@@ -210,7 +210,7 @@ namespace WEBPconv
                     // Example: 50,000 output bytes over 200,000 original gives a ratio of 25. An
                     // original size of 0 gives Infinity or NaN, not an exception.
                     originalSize = (long)ResultGrid[1, context.RowIndex].Value;
-                    tracker.Ratio = (double)tracker.Bytes / (double)originalSize * 100;
+                    tracker.Ratio = (double)tracker.Bytes / originalSize * 100;
 
                     VXNAsync.Invoker(this, new Action(tracker.WriteSizeCells));
 

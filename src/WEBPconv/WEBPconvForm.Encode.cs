@@ -445,7 +445,7 @@ namespace WEBPconv
                     // Reduction in percent, e.g. 200,000 bytes reduced to 50,000 gives 100 - 25 =
                     // 75. A zero original size does not throw, since double division yields
                     // infinity.
-                    double reduce = 100 - ((double)convertedSize / (double)originalSize * 100);
+                    double reduce = 100 - ((double)convertedSize / originalSize * 100);
 
                     //Invoke
                     VXNAsync.Invoker(this, new Action(delegate

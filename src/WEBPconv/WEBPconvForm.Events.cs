@@ -53,8 +53,6 @@ namespace WEBPconv
             // The recursive scan runs off the UI thread, which is why the scan methods add rows
             // through Invoke.
             VXNAsync.AsyncExecuter(new Action(handler.RefreshList));
-
-            return;
         }
 
         /// <summary>
@@ -202,7 +200,7 @@ namespace WEBPconv
                 // Capture is released first, so the message sent next is handled by the window and
                 // not by the control that got the mouse-down.
                 ReleaseCapture();
-                SendMessage(Handle, ((int)(0xA1)), 2, 0);
+                SendMessage(Handle, 0xA1, 2, 0);
             }
         }
 
@@ -215,7 +213,7 @@ namespace WEBPconv
         {
             // The cast to string[] runs only when file-drop data is present. Other drag data is
             // ignored.
-            if (e.Data.GetDataPresent(DataFormats.FileDrop) != false)
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
                 ProcessDroppedPaths((string[])e.Data.GetData(DataFormats.FileDrop));
             }
@@ -432,7 +430,7 @@ namespace WEBPconv
         private void OnQueuePanelDrop(object sender, DragEventArgs e)
         {
             // Drops on this panel go to the conversion list through QueueDroppedFiles.
-            if (e.Data.GetDataPresent(DataFormats.FileDrop) != false)
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
                 QueueDroppedFiles((string[])e.Data.GetData(DataFormats.FileDrop));
             }
@@ -537,7 +535,7 @@ namespace WEBPconv
         /// <param name="e"></param>
         private void OnMainPanelDrop(object sender, DragEventArgs e)
         {
-            if (e.Data.GetDataPresent(DataFormats.FileDrop) != false)
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
                 ProcessDroppedPaths((string[])e.Data.GetData(DataFormats.FileDrop));
             }
@@ -561,7 +559,7 @@ namespace WEBPconv
         /// <param name="e"></param>
         private void OnResultFileDrop(object sender, DragEventArgs e)
         {
-            if (e.Data.GetDataPresent(DataFormats.FileDrop) != false)
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
                 QueueDroppedFiles((string[])e.Data.GetData(DataFormats.FileDrop));
             }

@@ -306,10 +306,9 @@ namespace WEBPconv
 
             public void RefreshList()
             {
-                string[] paths = Paths;
-                for (int i = 0; i < paths.Length; i++)
+                foreach (string path in Paths)
                 {
-                    Owner.ScanDirectory(paths[i]);
+                    Owner.ScanDirectory(path);
                 }
 
                 // Control.Invoke throws when the window handle doesn't exist, so this check guards
@@ -326,8 +325,7 @@ namespace WEBPconv
             /// </summary>
             private void UpdateNavigationButtons()
             {
-                int count = Owner.fileGrid.Rows.Count;
-                if (count > 0)
+                if (Owner.fileGrid.Rows.Count > 0)
                 {
                     Owner.StartButton.EnabledButton = true;
                     Owner.ClearButton.EnabledButton = true;
@@ -537,10 +535,9 @@ namespace WEBPconv
 
             public void RefreshListItems()
             {
-                string[] paths = Paths;
-                for (int i = 0; i < paths.Length; i++)
+                foreach (string path in Paths)
                 {
-                    Owner.ScanQueuedDirectory(paths[i]);
+                    Owner.ScanQueuedDirectory(path);
                 }
 
                 if (Owner.IsHandleCreated)
@@ -554,8 +551,7 @@ namespace WEBPconv
             /// </summary>
             private void UpdateActionButtons()
             {
-                int count = Owner.ResultGrid.Rows.Count;
-                if (count > 0)
+                if (Owner.ResultGrid.Rows.Count > 0)
                 {
                     Owner.StartButton.EnabledButton = true;
                     Owner.ClearButton.EnabledButton = true;

@@ -219,10 +219,10 @@ namespace WEBPconv
         /// </summary>
         public void SetTaskProgressState(TaskbarProgressBarState style)
         {
-            Action tsProgressStateAction;
-            if (this.Taskbar != null) tsProgressStateAction = delegate { this.Taskbar.SetProgressState(style); };
-            else return;
-            VXNAsync.Invoker(this, tsProgressStateAction);
+            if (this.Taskbar != null)
+            {
+                VXNAsync.Invoker(this, new Action(delegate { this.Taskbar.SetProgressState(style); }));
+            }
         }
 
         /// <summary>
@@ -231,13 +231,10 @@ namespace WEBPconv
         /// </summary>
         public void SetTaskProgressValue(int currentValue, int maximumValue)
         {
-            Action tsProgressValueAction;
             if (this.Taskbar != null)
             {
-                tsProgressValueAction = delegate { this.Taskbar.SetProgressValue(currentValue, maximumValue); };
+                VXNAsync.Invoker(this, new Action(delegate { this.Taskbar.SetProgressValue(currentValue, maximumValue); }));
             }
-            else return;
-            VXNAsync.Invoker(this, tsProgressValueAction);
         }
 
         /// <summary>
@@ -258,12 +255,12 @@ namespace WEBPconv
                 // Bright colours, or a hue band with an exact saturation match, get the darker
                 // shade for the grip. Saturation is compared with ==, so only exact float equality
                 // qualifies.
-                bool isPostCD = (color.GetBrightness() > ResourceData.GetDouble(6)) || ((color.GetHue() > ResourceData.GetSingle(1)) && (color.GetHue() <= ResourceData.GetSingle(2)) && (color.GetSaturation() == ResourceData.GetSingle(3)));
+                bool useDarkerGrip = (color.GetBrightness() > ResourceData.GetDouble(6)) || ((color.GetHue() > ResourceData.GetSingle(1)) && (color.GetHue() <= ResourceData.GetSingle(2)) && (color.GetSaturation() == ResourceData.GetSingle(3)));
                 Color lightColor = VXNColorUtil.Lighten(color, ResourceData.GetDouble(7));
 
                 TopFlashBar.BackColor = color;
                 BottomFlashBar.BackColor = color;
-                Color flashBar = isPostCD ? lowerColor : midColor;
+                Color gripColor = useDarkerGrip ? lowerColor : midColor;
 
                 Palette.FormStyles.FormCommon.StateActive.Border.Color1 = color;
                 Palette.FormStyles.FormCommon.StateActive.Border.Color2 = color;
@@ -272,7 +269,7 @@ namespace WEBPconv
                 Palette.ButtonStyles.ButtonForm.StatePressed.Back.Color1 = Color.LightGray;
                 Palette.ButtonStyles.ButtonForm.StatePressed.Border.Color1 = Color.LightGray;
 
-                Palette.ToolMenuStatus.Grip.GripLight = flashBar;
+                Palette.ToolMenuStatus.Grip.GripLight = gripColor;
                 Palette.ButtonStyles.ButtonCommon.StateTracking.Border.Color1 = midColor;
                 Palette.ButtonStyles.ButtonCommon.StateTracking.Border.Color2 = midColor;
 
@@ -306,8 +303,6 @@ namespace WEBPconv
                 BottomFlashBar.EndColor = color;
 
                 this.ResumeLayout();
-
-                return;
             }
         }
 
@@ -343,8 +338,8 @@ namespace WEBPconv
             if (!view.Contains(rect))
             {
                 this.Size = new Size(ResourceData.GetInt32(19), ResourceData.GetInt32(20));
-                int x = (int)(view.Width / 2) - (int)(this.Size.Width / 2);
-                int y = (int)(view.Height / 2) - (int)(this.Size.Height / 2);
+                int x = view.Width / 2 - this.Size.Width / 2;
+                int y = view.Height / 2 - this.Size.Height / 2;
 
                 this.Location = new Point(x, y);
                 return;
