@@ -338,8 +338,8 @@ namespace WEBPconv
 
         void RunProcessor()
         {
-            BackupProcessor = CreateProcessor(DecodeFile, ReportProgress, OnItemProcessed, DetachProcessor);
-            BackupProcessor.Run();
+            DecodeProcessor = CreateProcessor(DecodeFile, ReportProgress, OnItemProcessed, DetachProcessor);
+            DecodeProcessor.Run();
         }
 
         /// <summary>
@@ -352,11 +352,11 @@ namespace WEBPconv
 
             sg.Owner = this;
 
-            IsLoaded = false;
+            IsRunning = false;
 
-            BackupProcessor.AfterProcess -= ReportProgress;
-            BackupProcessor.BeforeProcess -= OnItemProcessed;
-            BackupProcessor.ThreadCompleted -= DetachProcessor;
+            DecodeProcessor.AfterProcess -= ReportProgress;
+            DecodeProcessor.BeforeProcess -= OnItemProcessed;
+            DecodeProcessor.ThreadCompleted -= DetachProcessor;
 
             if (IsHandleCreated)
                 Invoke(new MethodInvoker(RestoreIdleState));
@@ -409,7 +409,7 @@ namespace WEBPconv
                     // While a run is loaded, Start only sets stopRequested, and
                     // ConvertFile then skips the remaining jobs. An open slide menu is hidden
                     // first, and the same action continues in its callback.
-                    if (IsLoaded)
+                    if (IsRunning)
                     {
                         stopRequested = true;
                         return;
@@ -423,7 +423,7 @@ namespace WEBPconv
                     break;
                 default:
 
-                    if (IsLoaded)
+                    if (IsRunning)
                     {
                         stopRequested = true;
                         return;

@@ -74,7 +74,7 @@ namespace WEBPconv
 			this.ResultSizeColumn = new System.Data.DataColumn();
 			this.TopFlashBar = new VXNFramework.Controls.FormBasis.ProgressBar.VXNFlashBar();
 			this.SettingsPage = new ComponentFactory.Krypton.Navigator.KryptonPage();
-			this.ConvertPanel = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
+			this.ResultPanel = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
 			this.SettingsPanel = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
 			this.ProgressLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
 			this.ResultGrid = new ComponentFactory.Krypton.Toolkit.KryptonDataGridView();
@@ -84,7 +84,7 @@ namespace WEBPconv
 			this.GridPathColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.GridProgressColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.BottomFlashBar = new VXNFramework.Controls.FormBasis.ProgressBar.VXNFlashBar();
-			this.GridPanel = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
+			this.HeaderPanel = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
 			this.OpenButton = new VXNFramework.Controls.FormBasis.Button.VXNImageButton();
 			this.OverlayPanel = new System.Windows.Forms.Panel();
 			this.TitleLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
@@ -111,13 +111,13 @@ namespace WEBPconv
 			((System.ComponentModel.ISupportInitialize)(this.ResultTable)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.SettingsPage)).BeginInit();
 			this.SettingsPage.SuspendLayout();
-			((System.ComponentModel.ISupportInitialize)(this.ConvertPanel)).BeginInit();
-			this.ConvertPanel.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.ResultPanel)).BeginInit();
+			this.ResultPanel.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.SettingsPanel)).BeginInit();
 			this.SettingsPanel.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.ResultGrid)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.GridPanel)).BeginInit();
-			this.GridPanel.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.HeaderPanel)).BeginInit();
+			this.HeaderPanel.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// StatusBar
@@ -421,7 +421,7 @@ namespace WEBPconv
 			// ContentPanel
 			// 
 			this.ContentPanel.Controls.Add(this.TabNavigator);
-			this.ContentPanel.Controls.Add(this.GridPanel);
+			this.ContentPanel.Controls.Add(this.HeaderPanel);
 			this.ContentPanel.Location = new System.Drawing.Point(9, 7);
 			this.ContentPanel.Name = "panel4";
 			this.ContentPanel.Size = new System.Drawing.Size(606, 155);
@@ -761,7 +761,7 @@ namespace WEBPconv
 			// SettingsPage
 			// 
 			this.SettingsPage.AutoHiddenSlideSize = new System.Drawing.Size(115, 115);
-			this.SettingsPage.Controls.Add(this.ConvertPanel);
+			this.SettingsPage.Controls.Add(this.ResultPanel);
 			this.SettingsPage.Controls.Add(this.BottomFlashBar);
 			this.SettingsPage.Flags = 121;
 			this.SettingsPage.LastVisibleSet = true;
@@ -773,15 +773,15 @@ namespace WEBPconv
 			this.SettingsPage.ToolTipTitle = "Page ToolTip";
 			this.SettingsPage.UniqueName = "SettingPage";
 			// 
-			// ConvertPanel
+			// ResultPanel
 			// 
-			this.ConvertPanel.Controls.Add(this.SettingsPanel);
-			this.ConvertPanel.Controls.Add(this.ResultGrid);
-			this.ConvertPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.ConvertPanel.Location = new System.Drawing.Point(0, 3);
-			this.ConvertPanel.Name = "panel3";
-			this.ConvertPanel.Size = new System.Drawing.Size(588, 86);
-			this.ConvertPanel.TabIndex = 31;
+			this.ResultPanel.Controls.Add(this.SettingsPanel);
+			this.ResultPanel.Controls.Add(this.ResultGrid);
+			this.ResultPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.ResultPanel.Location = new System.Drawing.Point(0, 3);
+			this.ResultPanel.Name = "panel3";
+			this.ResultPanel.Size = new System.Drawing.Size(588, 86);
+			this.ResultPanel.TabIndex = 31;
 			// 
 			// SettingsPanel
 			// 
@@ -929,23 +929,23 @@ namespace WEBPconv
 			this.BottomFlashBar.Size = new System.Drawing.Size(588, 3);
 			this.BottomFlashBar.TabIndex = 6;
 			// 
-			// GridPanel
+			// HeaderPanel
 			// 
-			this.GridPanel.Controls.Add(this.OpenButton);
-			this.GridPanel.Controls.Add(this.OverlayPanel);
-			this.GridPanel.Controls.Add(this.TitleLabel);
-			this.GridPanel.Controls.Add(this.ClearButton);
-			this.GridPanel.Controls.Add(this.StartButton);
-			this.GridPanel.Controls.Add(this.progressGraph);
-			this.GridPanel.Controls.Add(this.SlideMenuButton);
-			this.GridPanel.Dock = System.Windows.Forms.DockStyle.Top;
-			this.GridPanel.Location = new System.Drawing.Point(0, 0);
-			this.GridPanel.Name = "panel5";
-			this.GridPanel.Size = new System.Drawing.Size(606, 193);
-			this.GridPanel.TabIndex = 8;
-			this.GridPanel.Click += new System.EventHandler(this.OnFormClickHideMenu);
-			this.GridPanel.MouseHover += new System.EventHandler(this.FocusGridPanel);
-			this.GridPanel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnHeaderMouseMove);
+			this.HeaderPanel.Controls.Add(this.OpenButton);
+			this.HeaderPanel.Controls.Add(this.OverlayPanel);
+			this.HeaderPanel.Controls.Add(this.TitleLabel);
+			this.HeaderPanel.Controls.Add(this.ClearButton);
+			this.HeaderPanel.Controls.Add(this.StartButton);
+			this.HeaderPanel.Controls.Add(this.progressGraph);
+			this.HeaderPanel.Controls.Add(this.SlideMenuButton);
+			this.HeaderPanel.Dock = System.Windows.Forms.DockStyle.Top;
+			this.HeaderPanel.Location = new System.Drawing.Point(0, 0);
+			this.HeaderPanel.Name = "panel5";
+			this.HeaderPanel.Size = new System.Drawing.Size(606, 193);
+			this.HeaderPanel.TabIndex = 8;
+			this.HeaderPanel.Click += new System.EventHandler(this.OnFormClickHideMenu);
+			this.HeaderPanel.MouseHover += new System.EventHandler(this.FocusHeaderPanel);
+			this.HeaderPanel.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnHeaderMouseMove);
 			// 
 			// OpenButton
 			// 
@@ -1131,15 +1131,15 @@ namespace WEBPconv
 			((System.ComponentModel.ISupportInitialize)(this.ResultTable)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.SettingsPage)).EndInit();
 			this.SettingsPage.ResumeLayout(false);
-			((System.ComponentModel.ISupportInitialize)(this.ConvertPanel)).EndInit();
-			this.ConvertPanel.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.ResultPanel)).EndInit();
+			this.ResultPanel.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.SettingsPanel)).EndInit();
 			this.SettingsPanel.ResumeLayout(false);
 			this.SettingsPanel.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.ResultGrid)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.GridPanel)).EndInit();
-			this.GridPanel.ResumeLayout(false);
-			this.GridPanel.PerformLayout();
+			((System.ComponentModel.ISupportInitialize)(this.HeaderPanel)).EndInit();
+			this.HeaderPanel.ResumeLayout(false);
+			this.HeaderPanel.PerformLayout();
 			this.ResumeLayout(false);
 			this.PerformLayout();
         }

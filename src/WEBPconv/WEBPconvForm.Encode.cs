@@ -175,7 +175,7 @@ namespace WEBPconv
             processor.AfterProcess += after;
             processor.BeforeProcess += before;
             processor.ThreadCompleted += completed;
-            IsLoaded = true;
+            IsRunning = true;
             return processor;
         }
 
@@ -486,7 +486,7 @@ namespace WEBPconv
         /// <param name="e">イベント</param>
         private void OnConversionCompleted(object sender, EventArgs e)
         {
-            IsLoaded = false;
+            IsRunning = false;
 
             //イベントの解除
             EncodeProcessor.AfterProcess -= new EventHandler<VXNParallelProcessor<ConversionJob>.ProcessEventArg>(OnProcessingCompleted);

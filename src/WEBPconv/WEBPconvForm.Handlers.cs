@@ -22,15 +22,15 @@ namespace WEBPconv
             base.Dispose(disposing);
         }
 
-        private void FocusGridPanel(object sender, EventArgs e)
+        private void FocusHeaderPanel(object sender, EventArgs e)
         {
             if (!slideMenu.IsMenuShown)
             {
                 return;
             }
-            if (!GridPanel.Focused)
+            if (!HeaderPanel.Focused)
             {
-                GridPanel.Select();
+                HeaderPanel.Select();
             }
         }
 

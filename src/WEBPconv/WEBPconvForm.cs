@@ -42,7 +42,7 @@ namespace WEBPconv
         Color ShadowColor = Color.Empty;
         Color HighlightColor = Color.Empty;
 
-        bool IsLoaded;
+        bool IsRunning;
         int FinishedCount;
         int totalCount;
 
@@ -70,7 +70,7 @@ namespace WEBPconv
         Config.PresetFormat Preset;
 
         VXNParallelProcessor<ConversionJob> EncodeProcessor;
-        VXNParallelProcessor<ConversionJob> BackupProcessor;
+        VXNParallelProcessor<ConversionJob> DecodeProcessor;
         List<ConversionJob> Jobs = new List<ConversionJob>();
 
         int DitherStrength;
@@ -107,7 +107,7 @@ namespace WEBPconv
         System.Data.DataColumn FileProgressColumn;
         System.Data.DataSet FileDataSet;
         KryptonDataGridView fileGrid;
-        KryptonPanel GridPanel;
+        KryptonPanel HeaderPanel;
         KryptonLabel HeaderLabel;
         KryptonPanel MainPanel;
         KryptonPanel ContentPanel;
@@ -116,7 +116,7 @@ namespace WEBPconv
         KryptonNavigator TabNavigator;
         KryptonPage ConvertPage;
         KryptonPage SettingsPage;
-        KryptonPanel ConvertPanel;
+        KryptonPanel ResultPanel;
         KryptonPanel SettingsPanel;
         KryptonLabel ProgressLabel;
         KryptonDataGridView ResultGrid;
@@ -170,7 +170,7 @@ namespace WEBPconv
             this.slideMenu.Dock = DockStyle.Fill;
             this.ContentPanel.Dock = DockStyle.Fill;
 
-            this.slideMenu.MenuShownAfter += FocusGridPanel;
+            this.slideMenu.MenuShownAfter += FocusHeaderPanel;
 
             Color highlight = Color.FromArgb(ResourceData.GetInt32(22), ResourceData.GetInt32(23), ResourceData.GetInt32(9));
             this.HighlightColor = highlight;

@@ -79,7 +79,7 @@ namespace WEBPconv.Tests
             {
                 h.Drop("fileGrid", folder);
                 h.WaitFor(() => h.Grid("fileGrid").Rows.Count == 1, "the row");
-                h.Set("IsLoaded", true);
+                h.Set("IsRunning", true);
 
                 h.Click("StartButton");
 

@@ -26,7 +26,7 @@ namespace WEBPconv.Tests
                 FormHarness.Call(items[0], "OnClick", System.EventArgs.Empty);
                 Assert.True(h.Form.TopMost);
 
-                h.Click("GridPanel");
+                h.Click("HeaderPanel");
                 h.WaitFor(() => !menu.VisibleMenu, "the menu to hide");
 
                 FormHarness.Call(items[1], "OnClick", System.EventArgs.Empty);

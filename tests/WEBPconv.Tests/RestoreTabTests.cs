@@ -89,7 +89,7 @@ namespace WEBPconv.Tests
 
                 Assert.Equal(dialogs + 1, h.ClosedDialogs.Count);
                 Assert.True(h.Get<VXNImageButton>("StartButton").EnabledButton);
-                Assert.Null(h.Get<object>("BackupProcessor"));
+                Assert.Null(h.Get<object>("DecodeProcessor"));
             });
         }
 

@@ -21,7 +21,7 @@ namespace WEBPconv.Tests
                 Assert.Equal(new Point(screen.Width / 2 - 400, screen.Height / 2 - 300), h.Form.Location);
 
                 // The header panel shows the buttons it holds, so they can be clicked.
-                Rectangle header = h.Get<KryptonPanel>("GridPanel").ClientRectangle;
+                Rectangle header = h.Get<KryptonPanel>("HeaderPanel").ClientRectangle;
                 Assert.True(header.Contains(h.Get<Control>("StartButton").Bounds));
                 Assert.True(header.Contains(h.Get<Control>("SlideMenuButton").Bounds));
             });
