@@ -175,12 +175,12 @@ namespace WEBPconv
                     case FormatType.GIF:
                     case FormatType.BMP:
                         {
-                            string gifOutTemp = Path.Combine(VXNPath.getApplicationTempPathWithCreateDir(), "TEMPIMG" + Path.GetRandomFileName());
+                            string imageOutTemp = Path.Combine(VXNPath.getApplicationTempPathWithCreateDir(), "TEMPIMG" + Path.GetRandomFileName());
                             using (bmp = new Bitmap(decodedPath))
                             {
-                                bmp.Save(gifOutTemp, OutputFormat == FormatType.GIF ? ImageFormat.Gif : ImageFormat.Bmp);
+                                bmp.Save(imageOutTemp, OutputFormat == FormatType.GIF ? ImageFormat.Gif : ImageFormat.Bmp);
                             }
-                            decodedPath = gifOutTemp;
+                            decodedPath = imageOutTemp;
                             break;
                         }
                 }
@@ -348,9 +348,9 @@ namespace WEBPconv
         /// </summary>
         void DetachProcessor(object sender, EventArgs e)
         {
-            ResultSummary sg = new ResultSummary();
+            ResultSummary summary = new ResultSummary();
 
-            sg.Owner = this;
+            summary.Owner = this;
 
             IsRunning = false;
 
@@ -364,12 +364,12 @@ namespace WEBPconv
             SetTaskProgressState(TaskbarProgressBarState.NoProgress);
 
             // The byte totals are reset before SummarizeRows runs on a background thread.
-            sg.OriginalBytes = 0;
-            sg.ConvertedBytes = 0;
+            summary.OriginalBytes = 0;
+            summary.ConvertedBytes = 0;
 
             SetStatusText(ResourceLoader.GetCachedString(31859));
 
-            VXNAsync.AsyncExecuter(new Action(sg.SummarizeRows));
+            VXNAsync.AsyncExecuter(new Action(summary.SummarizeRows));
         }
 
         void OnItemProcessed(object sender, VXNParallelProcessor<ConversionJob>.ProcessEventArg e)
@@ -379,9 +379,9 @@ namespace WEBPconv
 
         void ReportProgress(object sender, VXNParallelProcessor<ConversionJob>.ProcessEventArg e)
         {
-            ResultScrollState sj = new ResultScrollState();
+            ResultScrollState scroll = new ResultScrollState();
 
-            sj.Owner = this;
+            scroll.Owner = this;
 
             Interlocked.Increment(ref FinishedCount);
 
@@ -391,14 +391,14 @@ namespace WEBPconv
 
             SetStatusText(ResourceLoader.GetCachedString(31866) + FinishedCount + ResourceLoader.GetCachedString(31849) + totalCount + ResourceLoader.GetCachedString(31831));
 
-            sj.Index = e.item.Index;
+            scroll.Index = e.item.Index;
 
             // The scroll target steps back one row only when Index is above 1. Index 5 scrolls to
             // 4, while Index 1 and 0 stay as they are.
-            if (sj.Index - 1 > 0)
-                sj.Index = sj.Index - 1;
+            if (scroll.Index - 1 > 0)
+                scroll.Index = scroll.Index - 1;
 
-            VXNAsync.Invoker(this, new Action(sj.ScrollToIndex));
+            VXNAsync.Invoker(this, new Action(scroll.ScrollToIndex));
         }
 
         void OnStartButtonClick(object sender, EventArgs e)
