@@ -130,7 +130,7 @@ namespace WEBPconv
                             this.Invoke(new MethodInvoker(adder.AddFileRow));
                         }
                         // The path is recorded even when no handle exists and no row was added, so
-                        // later scans skip it until the tab change clears the list.
+                        // later scans skip it until the clear button empties the list.
                         PendingFiles.Add(path);      //Add to variable
                     }
                 }
